@@ -1,0 +1,23 @@
+namespace Obmevel.Graphics.Fonts
+{
+	public partial class ArialBold : Font, IResource
+	{
+		static ArialBold()
+		{
+			_resource = new Resource();
+		}
+
+		public ArialBold(float size)
+			: base(_resource.Stream, size)
+		{
+		}
+
+		public string ResourceName
+		{
+			get
+			{
+				return "ArialBold";
+			}
+		}
+	}
+}

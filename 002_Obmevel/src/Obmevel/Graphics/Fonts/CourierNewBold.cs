@@ -1,0 +1,20 @@
+namespace Obmevel.Graphics.Fonts
+{
+    public partial class CourierNewBold : Font, IResource
+    {
+        public CourierNewBold(float size)
+            : base(_resource.Stream, size)
+        {
+        }
+
+        public string ResourceName
+        {
+            get { return "CourierNewBold"; }
+        }
+
+        static CourierNewBold()
+        {
+            _resource = new Resource();
+        }
+    }
+}

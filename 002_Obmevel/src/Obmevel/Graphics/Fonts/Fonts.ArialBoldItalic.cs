@@ -1,0 +1,28 @@
+/*
+ * Loads the embedded, compressed Arial Bold Italic font data and inflates it into a stream.
+ */
+using System.IO;
+using Obmevel.Utils.Inflater;
+
+namespace  Obmevel.Graphics.Fonts
+{
+    public partial class ArialBoldItalic : Font, IResource
+    {
+        private partial class Resource
+        {
+            public Resource ()
+            {
+                Engine eng = new Engine ();
+                Stream resStream = GetType ().Assembly.GetManifestResourceStream ("Obmevel.Graphics.Fonts.ArialBoldItalic.fnt");
+                // Inflating happens once, in the constructor, and Stream then returns that same
+                // object on every call.
+                _stream = eng.Inflate (resStream);
+            }
+
+            public Stream Stream
+            {
+                get { return _stream; }
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Obmevel.Graphics.Fonts
+{
+	/// <summary>
+	/// Garamond font description.
+	/// </summary>
+	public partial class Garamond : Font, Obmevel.Graphics.Fonts.IResource
+	{
+		public Garamond(float size) : 
+			base(_resource.Stream, size)
+		{
+		}
+
+		public string ResourceName
+		{
+			get { return "Garamond"; }
+		}
+
+        static Garamond()
+        {
+            _resource = new Garamond.Resource();
+        }
+	}
+}

@@ -1,0 +1,10 @@
+/*
+ * Internal contract for objects that are referenced by a resource name.
+ */
+namespace Obmevel.Graphics.Fonts
+{
+    internal interface IResource
+    {
+        string ResourceName { get; }
+    }
+}

@@ -1,0 +1,30 @@
+namespace Obmevel.Graphics.Fonts
+{
+	/// <summary>
+	/// Шрифт.
+	/// </summary>
+	public partial class Symbol : Font, IResource
+	{
+		private partial class Resource
+		{
+			#region Constructors
+
+			public Resource()
+			{
+				Utils.Inflater.Engine engine = new Utils.Inflater.Engine();
+				_stream = engine.Inflate(this.GetType().Assembly.GetManifestResourceStream("Obmevel.Graphics.Fonts.Symbol.fnt"));
+			}
+			#endregion Constructors
+			
+
+			#region Properties
+
+			public System.IO.Stream Stream
+			{
+				get { return _stream; }
+			}
+			#endregion Properties
+		}
+	}
+
+} // Obmevel.Graphics.Fonts

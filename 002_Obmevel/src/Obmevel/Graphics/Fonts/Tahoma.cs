@@ -1,0 +1,26 @@
+namespace Obmevel.Graphics.Fonts
+{
+    /// <summary>
+    /// Tahoma - Linear, Regular Normal.
+    /// </summary>
+
+    public partial class Tahoma : Font, IResource
+    {
+        static Tahoma()
+        {
+            _resource = new Resource();
+        }
+
+        public Tahoma(float size) : base(_resource.Stream, size)
+        {
+        }
+
+        public string ResourceName
+        {
+            get
+            {
+                return "Tahoma";
+            }
+        }
+    }
+}

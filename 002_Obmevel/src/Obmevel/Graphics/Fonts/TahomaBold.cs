@@ -1,0 +1,20 @@
+namespace Obmevel.Graphics.Fonts
+{
+    public partial class TahomaBold : Font, IResource
+    {
+        public TahomaBold(float size)
+            : base(_resource.Stream, size)
+        {
+        }
+
+        public string ResourceName
+        {
+            get { return "TahomaBold"; }
+        }
+
+        static TahomaBold()
+        {
+            _resource = new Resource();
+        }
+    }
+}

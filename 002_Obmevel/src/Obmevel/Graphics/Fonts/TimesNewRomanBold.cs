@@ -1,0 +1,20 @@
+namespace Obmevel.Graphics.Fonts
+{
+    public partial class TimesNewRomanBold : Font, IResource
+    {
+        public TimesNewRomanBold(float size)
+            : base(_resource.Stream, size)
+        {
+        }
+
+        public string ResourceName
+        {
+            get { return "TimesNewRomanBold"; }
+        }
+
+        static TimesNewRomanBold()
+        {
+            _resource = new Resource();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Obmevel.Graphics.Fonts
+{
+	public partial class TimesNewRomanItalic : Font, IResource
+	{
+		static TimesNewRomanItalic()
+		{
+			_resource = new Resource();
+		}
+
+		public TimesNewRomanItalic(float size)
+			: base(_resource.Stream, size)
+		{
+		}
+
+		public string ResourceName
+		{
+			get
+			{
+				return "TimesNewRomanItalic";
+			}
+		}
+	}
+}

@@ -1,0 +1,11 @@
+/*
+ * Order in which a matrix combines with another: append or prepend.
+ */
+namespace Obmevel.Graphics
+{
+    public enum MatrixOrder
+    {
+        Append,
+        Prepend
+    }
+}

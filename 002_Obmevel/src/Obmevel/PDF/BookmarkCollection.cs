@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace Obmevel.PDF
+{
+	internal class BookmarkCollection : List<Bookmark>
+	{
+	}
+}

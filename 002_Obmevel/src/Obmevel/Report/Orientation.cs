@@ -1,0 +1,11 @@
+/*
+ * Page orientation: portrait or landscape.
+ */
+namespace Obmevel.Report
+{
+    public enum Orientation
+    {
+        Portrait,
+        Landscape
+    }
+}

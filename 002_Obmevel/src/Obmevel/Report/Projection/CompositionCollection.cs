@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Obmevel.Report.Projection
+{
+	internal class CompositionCollection : List<Composition>
+	{
+		public CompositionCollection() { }
+	}
+}

@@ -1,0 +1,12 @@
+/*
+ * Vertical placement: top, middle or bottom.
+ */
+namespace Obmevel.Report
+{
+    public enum VerticalAlignment
+    {
+        Top,
+        Middle,
+        Bottom
+    }
+}

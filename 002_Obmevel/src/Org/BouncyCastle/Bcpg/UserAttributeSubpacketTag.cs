@@ -1,0 +1,10 @@
+/*
+ * Numeric tags for user attribute subpackets; only ImageAttribute, value 1, is defined.
+ */
+namespace Org.BouncyCastle.Bcpg
+{
+    public enum UserAttributeSubpacketTag
+    {
+        ImageAttribute = 1
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * Contract that supplies a password as a character array.
+ */
+namespace Org.BouncyCastle.OpenSsl
+{
+    public interface IPasswordFinder
+    {
+        char[] GetPassword();
+    }
+}

@@ -1,0 +1,744 @@
+namespace mshtml {
+    /// <summary>
+    ///Helper class for firing events.
+    ///</summary>
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    internal sealed class HTMLScriptEvents_SinkHelper
+    {
+
+        public void onerror() {
+            if ((this.m_onerrorDelegate != null)) {
+                this.m_onerrorDelegate();
+            }
+        }
+        
+        public void onfocusout() {
+            if ((this.m_onfocusoutDelegate != null)) {
+                this.m_onfocusoutDelegate();
+            }
+        }
+        
+        public void onfocusin() {
+            if ((this.m_onfocusinDelegate != null)) {
+                this.m_onfocusinDelegate();
+            }
+        }
+        
+        public void ondeactivate() {
+            if ((this.m_ondeactivateDelegate != null)) {
+                this.m_ondeactivateDelegate();
+            }
+        }
+        
+        public void onactivate() {
+            if ((this.m_onactivateDelegate != null)) {
+                this.m_onactivateDelegate();
+            }
+        }
+        
+        public bool onmousewheel() {
+            if ((this.m_onmousewheelDelegate != null)) {
+                return this.m_onmousewheelDelegate();
+            }
+            return false;
+        }
+        
+        public void onmouseleave() {
+            if ((this.m_onmouseleaveDelegate != null)) {
+                this.m_onmouseleaveDelegate();
+            }
+        }
+        
+        public void onmouseenter() {
+            if ((this.m_onmouseenterDelegate != null)) {
+                this.m_onmouseenterDelegate();
+            }
+        }
+        
+        public void onresizeend() {
+            if ((this.m_onresizeendDelegate != null)) {
+                this.m_onresizeendDelegate();
+            }
+        }
+        
+        public bool onresizestart() {
+            if ((this.m_onresizestartDelegate != null)) {
+                return this.m_onresizestartDelegate();
+            }
+            return false;
+        }
+        
+        public void onmoveend() {
+            if ((this.m_onmoveendDelegate != null)) {
+                this.m_onmoveendDelegate();
+            }
+        }
+        
+        public bool onmovestart() {
+            if ((this.m_onmovestartDelegate != null)) {
+                return this.m_onmovestartDelegate();
+            }
+            return false;
+        }
+        
+        public bool oncontrolselect() {
+            if ((this.m_oncontrolselectDelegate != null)) {
+                return this.m_oncontrolselectDelegate();
+            }
+            return false;
+        }
+        
+        public void onmove() {
+            if ((this.m_onmoveDelegate != null)) {
+                this.m_onmoveDelegate();
+            }
+        }
+        
+        public bool onbeforeactivate() {
+            if ((this.m_onbeforeactivateDelegate != null)) {
+                return this.m_onbeforeactivateDelegate();
+            }
+            return false;
+        }
+        
+        public bool onbeforedeactivate() {
+            if ((this.m_onbeforedeactivateDelegate != null)) {
+                return this.m_onbeforedeactivateDelegate();
+            }
+            return false;
+        }
+        
+        public void onpage() {
+            if ((this.m_onpageDelegate != null)) {
+                this.m_onpageDelegate();
+            }
+        }
+        
+        public void onlayoutcomplete() {
+            if ((this.m_onlayoutcompleteDelegate != null)) {
+                this.m_onlayoutcompleteDelegate();
+            }
+        }
+        
+        public void onbeforeeditfocus() {
+            if ((this.m_onbeforeeditfocusDelegate != null)) {
+                this.m_onbeforeeditfocusDelegate();
+            }
+        }
+        
+        public void onreadystatechange() {
+            if ((this.m_onreadystatechangeDelegate != null)) {
+                this.m_onreadystatechangeDelegate();
+            }
+        }
+        
+        public void oncellchange() {
+            if ((this.m_oncellchangeDelegate != null)) {
+                this.m_oncellchangeDelegate();
+            }
+        }
+        
+        public void onrowsinserted() {
+            if ((this.m_onrowsinsertedDelegate != null)) {
+                this.m_onrowsinsertedDelegate();
+            }
+        }
+        
+        public void onrowsdelete() {
+            if ((this.m_onrowsdeleteDelegate != null)) {
+                this.m_onrowsdeleteDelegate();
+            }
+        }
+        
+        public bool oncontextmenu() {
+            if ((this.m_oncontextmenuDelegate != null)) {
+                return this.m_oncontextmenuDelegate();
+            }
+            return false;
+        }
+        
+        public bool onpaste() {
+            if ((this.m_onpasteDelegate != null)) {
+                return this.m_onpasteDelegate();
+            }
+            return false;
+        }
+        
+        public bool onbeforepaste() {
+            if ((this.m_onbeforepasteDelegate != null)) {
+                return this.m_onbeforepasteDelegate();
+            }
+            return false;
+        }
+        
+        public bool oncopy() {
+            if ((this.m_oncopyDelegate != null)) {
+                return this.m_oncopyDelegate();
+            }
+            return false;
+        }
+        
+        public bool onbeforecopy() {
+            if ((this.m_onbeforecopyDelegate != null)) {
+                return this.m_onbeforecopyDelegate();
+            }
+            return false;
+        }
+        
+        public bool oncut() {
+            if ((this.m_oncutDelegate != null)) {
+                return this.m_oncutDelegate();
+            }
+            return false;
+        }
+        
+        public bool onbeforecut() {
+            if ((this.m_onbeforecutDelegate != null)) {
+                return this.m_onbeforecutDelegate();
+            }
+            return false;
+        }
+        
+        public bool ondrop() {
+            if ((this.m_ondropDelegate != null)) {
+                return this.m_ondropDelegate();
+            }
+            return false;
+        }
+        
+        public void ondragleave() {
+            if ((this.m_ondragleaveDelegate != null)) {
+                this.m_ondragleaveDelegate();
+            }
+        }
+        
+        public bool ondragover() {
+            if ((this.m_ondragoverDelegate != null)) {
+                return this.m_ondragoverDelegate();
+            }
+            return false;
+        }
+        
+        public bool ondragenter() {
+            if ((this.m_ondragenterDelegate != null)) {
+                return this.m_ondragenterDelegate();
+            }
+            return false;
+        }
+        
+        public void ondragend() {
+            if ((this.m_ondragendDelegate != null)) {
+                this.m_ondragendDelegate();
+            }
+        }
+        
+        public bool ondrag() {
+            if ((this.m_ondragDelegate != null)) {
+                return this.m_ondragDelegate();
+            }
+            return false;
+        }
+        
+        public void onresize() {
+            if ((this.m_onresizeDelegate != null)) {
+                this.m_onresizeDelegate();
+            }
+        }
+        
+        public void onblur() {
+            if ((this.m_onblurDelegate != null)) {
+                this.m_onblurDelegate();
+            }
+        }
+        
+        public void onfocus() {
+            if ((this.m_onfocusDelegate != null)) {
+                this.m_onfocusDelegate();
+            }
+        }
+        
+        public void onscroll() {
+            if ((this.m_onscrollDelegate != null)) {
+                this.m_onscrollDelegate();
+            }
+        }
+        
+        public void onpropertychange() {
+            if ((this.m_onpropertychangeDelegate != null)) {
+                this.m_onpropertychangeDelegate();
+            }
+        }
+        
+        public void onlosecapture() {
+            if ((this.m_onlosecaptureDelegate != null)) {
+                this.m_onlosecaptureDelegate();
+            }
+        }
+        
+        public void ondatasetcomplete() {
+            if ((this.m_ondatasetcompleteDelegate != null)) {
+                this.m_ondatasetcompleteDelegate();
+            }
+        }
+        
+        public void ondataavailable() {
+            if ((this.m_ondataavailableDelegate != null)) {
+                this.m_ondataavailableDelegate();
+            }
+        }
+        
+        public void ondatasetchanged() {
+            if ((this.m_ondatasetchangedDelegate != null)) {
+                this.m_ondatasetchangedDelegate();
+            }
+        }
+        
+        public void onrowenter() {
+            if ((this.m_onrowenterDelegate != null)) {
+                this.m_onrowenterDelegate();
+            }
+        }
+        
+        public bool onrowexit() {
+            if ((this.m_onrowexitDelegate != null)) {
+                return this.m_onrowexitDelegate();
+            }
+            return false;
+        }
+        
+        public bool onerrorupdate() {
+            if ((this.m_onerrorupdateDelegate != null)) {
+                return this.m_onerrorupdateDelegate();
+            }
+            return false;
+        }
+        
+        public void onafterupdate() {
+            if ((this.m_onafterupdateDelegate != null)) {
+                this.m_onafterupdateDelegate();
+            }
+        }
+        
+        public bool onbeforeupdate() {
+            if ((this.m_onbeforeupdateDelegate != null)) {
+                return this.m_onbeforeupdateDelegate();
+            }
+            return false;
+        }
+        
+        public bool ondragstart() {
+            if ((this.m_ondragstartDelegate != null)) {
+                return this.m_ondragstartDelegate();
+            }
+            return false;
+        }
+        
+        public void onfilterchange() {
+            if ((this.m_onfilterchangeDelegate != null)) {
+                this.m_onfilterchangeDelegate();
+            }
+        }
+        
+        public bool onselectstart() {
+            if ((this.m_onselectstartDelegate != null)) {
+                return this.m_onselectstartDelegate();
+            }
+            return false;
+        }
+        
+        public void onmouseup() {
+            if ((this.m_onmouseupDelegate != null)) {
+                this.m_onmouseupDelegate();
+            }
+        }
+        
+        public void onmousedown() {
+            if ((this.m_onmousedownDelegate != null)) {
+                this.m_onmousedownDelegate();
+            }
+        }
+        
+        public void onmousemove() {
+            if ((this.m_onmousemoveDelegate != null)) {
+                this.m_onmousemoveDelegate();
+            }
+        }
+        
+        public void onmouseover() {
+            if ((this.m_onmouseoverDelegate != null)) {
+                this.m_onmouseoverDelegate();
+            }
+        }
+        
+        public void onmouseout() {
+            if ((this.m_onmouseoutDelegate != null)) {
+                this.m_onmouseoutDelegate();
+            }
+        }
+        
+        public void onkeyup() {
+            if ((this.m_onkeyupDelegate != null)) {
+                this.m_onkeyupDelegate();
+            }
+        }
+        
+        public void onkeydown() {
+            if ((this.m_onkeydownDelegate != null)) {
+                this.m_onkeydownDelegate();
+            }
+        }
+        
+        public bool onkeypress() {
+            if ((this.m_onkeypressDelegate != null)) {
+                return this.m_onkeypressDelegate();
+            }
+            return false;
+        }
+        
+        public bool ondblclick() {
+            if ((this.m_ondblclickDelegate != null)) {
+                return this.m_ondblclickDelegate();
+            }
+            return false;
+        }
+        
+        public bool onclick() {
+            if ((this.m_onclickDelegate != null)) {
+                return this.m_onclickDelegate();
+            }
+            return false;
+        }
+        
+        public bool onhelp() {
+            if ((this.m_onhelpDelegate != null)) {
+                return this.m_onhelpDelegate();
+            }
+            return false;
+        }
+        
+        public delegate void _dispHTMLScriptEvents_onerrorEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onfocusoutEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onfocusinEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_ondeactivateEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onactivateEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onmousewheelEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onmouseleaveEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onmouseenterEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onresizeendEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onresizestartEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onmoveendEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onmovestartEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_oncontrolselectEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onmoveEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onbeforeactivateEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onbeforedeactivateEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onpageEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onlayoutcompleteEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onbeforeeditfocusEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onreadystatechangeEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_oncellchangeEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onrowsinsertedEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onrowsdeleteEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_oncontextmenuEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onpasteEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onbeforepasteEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_oncopyEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onbeforecopyEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_oncutEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onbeforecutEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_ondropEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_ondragleaveEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_ondragoverEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_ondragenterEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_ondragendEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_ondragEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onresizeEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onblurEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onfocusEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onscrollEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onpropertychangeEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onlosecaptureEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_ondatasetcompleteEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_ondataavailableEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_ondatasetchangedEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onrowenterEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onrowexitEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onerrorupdateEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onafterupdateEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onbeforeupdateEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_ondragstartEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onfilterchangeEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onselectstartEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onmouseupEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onmousedownEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onmousemoveEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onmouseoverEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onmouseoutEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onkeyupEventHandler();
+        
+        public delegate void _dispHTMLScriptEvents_onkeydownEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onkeypressEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_ondblclickEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onclickEventHandler();
+        
+        public delegate bool _dispHTMLScriptEvents_onhelpEventHandler();
+        private int m_dwCookie;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onerrorEventHandler m_onerrorDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onfocusoutEventHandler m_onfocusoutDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onfocusinEventHandler m_onfocusinDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondeactivateEventHandler m_ondeactivateDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onactivateEventHandler m_onactivateDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmousewheelEventHandler m_onmousewheelDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmouseleaveEventHandler m_onmouseleaveDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmouseenterEventHandler m_onmouseenterDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onresizeendEventHandler m_onresizeendDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onresizestartEventHandler m_onresizestartDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmoveendEventHandler m_onmoveendDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmovestartEventHandler m_onmovestartDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_oncontrolselectEventHandler m_oncontrolselectDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmoveEventHandler m_onmoveDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onbeforeactivateEventHandler m_onbeforeactivateDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onbeforedeactivateEventHandler m_onbeforedeactivateDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onpageEventHandler m_onpageDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onlayoutcompleteEventHandler m_onlayoutcompleteDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onbeforeeditfocusEventHandler m_onbeforeeditfocusDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onreadystatechangeEventHandler m_onreadystatechangeDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_oncellchangeEventHandler m_oncellchangeDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onrowsinsertedEventHandler m_onrowsinsertedDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onrowsdeleteEventHandler m_onrowsdeleteDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_oncontextmenuEventHandler m_oncontextmenuDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onpasteEventHandler m_onpasteDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onbeforepasteEventHandler m_onbeforepasteDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_oncopyEventHandler m_oncopyDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onbeforecopyEventHandler m_onbeforecopyDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_oncutEventHandler m_oncutDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onbeforecutEventHandler m_onbeforecutDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondropEventHandler m_ondropDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondragleaveEventHandler m_ondragleaveDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondragoverEventHandler m_ondragoverDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondragenterEventHandler m_ondragenterDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondragendEventHandler m_ondragendDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondragEventHandler m_ondragDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onresizeEventHandler m_onresizeDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onblurEventHandler m_onblurDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onfocusEventHandler m_onfocusDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onscrollEventHandler m_onscrollDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onpropertychangeEventHandler m_onpropertychangeDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onlosecaptureEventHandler m_onlosecaptureDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondatasetcompleteEventHandler m_ondatasetcompleteDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondataavailableEventHandler m_ondataavailableDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondatasetchangedEventHandler m_ondatasetchangedDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onrowenterEventHandler m_onrowenterDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onrowexitEventHandler m_onrowexitDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onerrorupdateEventHandler m_onerrorupdateDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onafterupdateEventHandler m_onafterupdateDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onbeforeupdateEventHandler m_onbeforeupdateDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondragstartEventHandler m_ondragstartDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onfilterchangeEventHandler m_onfilterchangeDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onselectstartEventHandler m_onselectstartDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmouseupEventHandler m_onmouseupDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmousedownEventHandler m_onmousedownDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmousemoveEventHandler m_onmousemoveDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmouseoverEventHandler m_onmouseoverDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onmouseoutEventHandler m_onmouseoutDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onkeyupEventHandler m_onkeyupDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onkeydownEventHandler m_onkeydownDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onkeypressEventHandler m_onkeypressDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_ondblclickEventHandler m_ondblclickDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onclickEventHandler m_onclickDelegate;
+        
+        private HTMLScriptEvents_SinkHelper._dispHTMLScriptEvents_onhelpEventHandler m_onhelpDelegate;
+        
+        internal HTMLScriptEvents_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_onerrorDelegate = null;
+            this.m_onfocusoutDelegate = null;
+            this.m_onfocusinDelegate = null;
+            this.m_ondeactivateDelegate = null;
+            this.m_onactivateDelegate = null;
+            this.m_onmousewheelDelegate = null;
+            this.m_onmouseleaveDelegate = null;
+            this.m_onmouseenterDelegate = null;
+            this.m_onresizeendDelegate = null;
+            this.m_onresizestartDelegate = null;
+            this.m_onmoveendDelegate = null;
+            this.m_onmovestartDelegate = null;
+            this.m_oncontrolselectDelegate = null;
+            this.m_onmoveDelegate = null;
+            this.m_onbeforeactivateDelegate = null;
+            this.m_onbeforedeactivateDelegate = null;
+            this.m_onpageDelegate = null;
+            this.m_onlayoutcompleteDelegate = null;
+            this.m_onbeforeeditfocusDelegate = null;
+            this.m_onreadystatechangeDelegate = null;
+            this.m_oncellchangeDelegate = null;
+            this.m_onrowsinsertedDelegate = null;
+            this.m_onrowsdeleteDelegate = null;
+            this.m_oncontextmenuDelegate = null;
+            this.m_onpasteDelegate = null;
+            this.m_onbeforepasteDelegate = null;
+            this.m_oncopyDelegate = null;
+            this.m_onbeforecopyDelegate = null;
+            this.m_oncutDelegate = null;
+            this.m_onbeforecutDelegate = null;
+            this.m_ondropDelegate = null;
+            this.m_ondragleaveDelegate = null;
+            this.m_ondragoverDelegate = null;
+            this.m_ondragenterDelegate = null;
+            this.m_ondragendDelegate = null;
+            this.m_ondragDelegate = null;
+            this.m_onresizeDelegate = null;
+            this.m_onblurDelegate = null;
+            this.m_onfocusDelegate = null;
+            this.m_onscrollDelegate = null;
+            this.m_onpropertychangeDelegate = null;
+            this.m_onlosecaptureDelegate = null;
+            this.m_ondatasetcompleteDelegate = null;
+            this.m_ondataavailableDelegate = null;
+            this.m_ondatasetchangedDelegate = null;
+            this.m_onrowenterDelegate = null;
+            this.m_onrowexitDelegate = null;
+            this.m_onerrorupdateDelegate = null;
+            this.m_onafterupdateDelegate = null;
+            this.m_onbeforeupdateDelegate = null;
+            this.m_ondragstartDelegate = null;
+            this.m_onfilterchangeDelegate = null;
+            this.m_onselectstartDelegate = null;
+            this.m_onmouseupDelegate = null;
+            this.m_onmousedownDelegate = null;
+            this.m_onmousemoveDelegate = null;
+            this.m_onmouseoverDelegate = null;
+            this.m_onmouseoutDelegate = null;
+            this.m_onkeyupDelegate = null;
+            this.m_onkeydownDelegate = null;
+            this.m_onkeypressDelegate = null;
+            this.m_ondblclickDelegate = null;
+            this.m_onclickDelegate = null;
+            this.m_onhelpDelegate = null;
+        }
+    }
+}
