@@ -13,6 +13,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using Jaltetor.TechWriter.Common;
+using SourceFactory = Jaltetor.TechWriter.Website.WebsiteSourceFactory;
 
 namespace Jaltetor.TechWriter
 {

@@ -208,7 +208,7 @@ namespace Obmevel.Graphics
 		/// <summary>
 		/// Команда пути - закрыть линию, предполагается замыкание фигуры
 		/// </summary>
-		public class ClosePathCommand 
+		public class ClosePathCommand : ICommand
 		{
 			#region ICommand Members
 

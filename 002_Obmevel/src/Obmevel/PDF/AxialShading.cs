@@ -12,6 +12,9 @@ namespace Obmevel.PDF
     internal partial class AxialShading
         : Shading
     {
+        private Obmevel.Graphics.Rectangle _rectangle;
+        private GradientFunction _function;
+
         // CONSTRUCTOR
         public AxialShading(Obmevel.Graphics.Rectangle rectangle, ColorBlend blend)
         {

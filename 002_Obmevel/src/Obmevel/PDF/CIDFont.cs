@@ -37,7 +37,7 @@ namespace Obmevel.PDF
 		{
 			writer.Write(_id);
 			writer.Write(" 0 obj");
-			writer.Write(10);
+			writer.Write((byte)10);
 
 			Atoms.Dictionary d=new Atoms.Dictionary();
 			d.WrapBound=1;
@@ -82,9 +82,9 @@ namespace Obmevel.PDF
 			}
 
 			d.Write(writer);
-			writer.Write(10);
+			writer.Write((byte)10);
 			writer.Write("endobj");
-			writer.Write(10);
+			writer.Write((byte)10);
 		}
 	}
 }

@@ -72,7 +72,7 @@ namespace Obmevel.PDF
         {
             writer.Write(_id);
             writer.Write(" 0 obj");
-            writer.Write((byte)Char.LineFeed);
+            writer.Write((byte)0x0A);
 
             Atoms.Dictionary dictionary = new Atoms.Dictionary();
             dictionary.WrapBound = 1;
@@ -87,9 +87,9 @@ namespace Obmevel.PDF
 
             dictionary.Write(writer);
 
-            writer.Write((byte)Char.LineFeed);
+            writer.Write((byte)0x0A);
             writer.Write("endobj");
-            writer.Write((byte)Char.LineFeed);
+            writer.Write((byte)0x0A);
         }
     }
 }

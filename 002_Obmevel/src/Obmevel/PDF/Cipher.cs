@@ -14,7 +14,7 @@ namespace Obmevel.PDF
 			return output;
 		}
 
-		public MemoryStream Encrypt(Stream stream, byte[] key)
+		public MemoryStream Encrypt(System.IO.Stream stream, byte[] key)
 		{
 			MemoryStream output = new MemoryStream();
 			
@@ -23,7 +23,7 @@ namespace Obmevel.PDF
 			return output;
 		}
 
-		public static void Encrypt(Stream input, Stream output, byte[] key)
+		public static void Encrypt(System.IO.Stream input, System.IO.Stream output, byte[] key)
 		{
 			byte[] s = new byte[256];
 			int keyLength = key.Length;

@@ -22,7 +22,7 @@ namespace Obmevel.PDF
 		}
 		public void CreateKeys(Encryptor encryptor)
 		{
-			Encoding encoding = Encoding.ASCII;
+			System.Text.Encoding encoding = System.Text.Encoding.ASCII;
 			// Create the owner key
 			byte[] data = new byte[32];
 			int length;

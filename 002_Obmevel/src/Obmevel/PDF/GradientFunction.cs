@@ -18,6 +18,8 @@ namespace Obmevel.PDF
     internal partial class GradientFunction
         : Object
     {
+        private ColorBlend _blend;
+
         // CONSTRUCTOR
         public GradientFunction(ColorBlend blend)
         {

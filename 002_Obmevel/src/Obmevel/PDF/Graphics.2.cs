@@ -16,6 +16,15 @@ namespace Obmevel.PDF
     {
         private partial class State
         {
+            private Obmevel.Graphics.Font _font;
+            private Obmevel.Graphics.Brush _brush;
+            private Obmevel.Graphics.Pen _pen;
+            private Obmevel.Graphics.Matrix _matrix;
+            private float _charSpacing;
+            private float _fillOpacity;
+            private float _strokeOpacity;
+            private bool _alternateFill;
+
             public State ()
             {
                 // Both opacities start at 1, so a new state draws fully opaque until a caller
@@ -77,6 +86,12 @@ namespace Obmevel.PDF
 
         private partial class TextState
         {
+            private float _x;
+            private float _y;
+            private float _width;
+            private bool _flushing;
+            private CharBuffer _cb;
+
             public TextState ()
             {
                 // The buffer is created once, with 250 passed to its constructor, and Buffer has

@@ -12,6 +12,10 @@ namespace Obmevel.PDF
         private Matrix          _matrix;
 
         private Semaphore       _semaphore;
+        private Stack<PDF.Graphics.State> _states;
+        private TextState       _textState;
+
+        private enum Target { Text, Path }
 
         private TextOperator    _textOperator;
         private PathOperator    _pathOperator;
@@ -578,6 +582,8 @@ namespace Obmevel.PDF
 
                  totalWidth += CharWidth(ch);
             }
+
+            return totalWidth;
 
             return totalWidth;
         }

@@ -12,6 +12,7 @@ namespace Obmevel.PDF
         private string _keywords;
         private DateTime _created;
         private DateTime _modified;
+        private Obmevel.PDF.Atoms.Dictionary _dictionary;
 
         public Info()
         {

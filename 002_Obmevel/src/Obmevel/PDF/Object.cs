@@ -76,6 +76,7 @@ internal partial class Page : Object
 	private Obmevel.Utils.HashSet<ExtGState> _egStates;
 	private Obmevel.Utils.HashSet<Pattern> _patterns;
 	private Annot _annot;
+	private Procset _procset;
 	
 	public Page(Document document, PageCollection parent, float width, float height)
 	{

@@ -10,6 +10,11 @@ namespace Obmevel.PDF
     internal partial class RadialShading
         : Shading
     {
+        private Point _center;
+        private float _radius;
+        private Point _focus;
+        private GradientFunction _function;
+
         // CONSTRUCTOR
         public RadialShading(Point center, float radius, Point focus, ColorBlend blend)
         {

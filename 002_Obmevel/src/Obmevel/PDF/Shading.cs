@@ -1,6 +1,5 @@
 using System;
 using Obmevel.Graphics;
-using Obmevel.PDF.FileStructure;
 
 namespace Obmevel.PDF
 {

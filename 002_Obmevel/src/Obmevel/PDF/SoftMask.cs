@@ -13,6 +13,7 @@ namespace Obmevel.PDF
 		#region Private Members
 
 		private MemoryStream _content;
+		private Dictionary _dictionary;
 
 		#endregion
 

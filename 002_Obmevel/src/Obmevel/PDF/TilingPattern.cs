@@ -16,13 +16,13 @@ namespace Obmevel.PDF
 {
 	internal class TilingPattern: Pattern
 	{
-		public TilingPattern(int index, Graphics.Image image)
+		public TilingPattern(int index, Obmevel.Graphics.Image image)
 			: base(index)
 		{
 			_internalImage = image;
 		}
 
-		private Graphics.Image _internalImage;
+		private Obmevel.Graphics.Image _internalImage;
 		private PDF.Image _image;
 
 		public override void AddNotify()

@@ -8,7 +8,7 @@ namespace Obmevel.PDF
 	{
 		#region Variables
 
-		private Stream _stream;
+		private System.IO.Stream _stream;
 		private int _counter;
 		private Encryptor _encryptor;
 		private StreamFormat _format;
@@ -17,7 +17,7 @@ namespace Obmevel.PDF
 		#endregion
 		#region Methods
 
-		public Writer(Stream stream)
+		public Writer(System.IO.Stream stream)
 		{
 			_stream = stream;
 			_format = StreamFormat.Default;
@@ -67,7 +67,7 @@ namespace Obmevel.PDF
 			}
 		}
 
-		public void Write(Stream stream)
+		public void Write(System.IO.Stream stream)
 		{
 			while (true)
 			{
@@ -192,7 +192,7 @@ namespace Obmevel.PDF
 			}
 		}
 
-		public void WriteUnchecked(Stream stream)
+		public void WriteUnchecked(System.IO.Stream stream)
 		{
 			int b = stream.ReadByte();
 			while (b != -1)
@@ -206,7 +206,7 @@ namespace Obmevel.PDF
 		#endregion
 		#region Properties
 
-		public Stream Stream
+		public System.IO.Stream Stream
 		{
 			get { return _stream; }
 		}

@@ -58,7 +58,7 @@ internal abstract class Element
 	public Size Measure()
 	{
 		Projection.Projection projection = new Projection.Projection();
-		Section section = projection.AddSection();
+		Projection.Section section = projection.AddSection();
 		Projection.Page page = section.AddPage(65535.0f, 65535.0f);
 		Composition composition = page.AddComposition();
 		composition.Width = 65535.0f;

@@ -158,6 +158,6 @@ namespace Obmevel.Report
         void EndShape();
 
         // Image
-        void DrawImage(Image image, float x, float y, float width, float height);
+        void DrawImage(Graphics.Image image, float x, float y, float width, float height);
     }
 }

@@ -30,8 +30,8 @@ namespace Obmevel.Report
         float MinHeightOnBreak { get; set; }
 
         IText AddText();
-        IImage AddImage(Image image);
-        IMetafile AddMetafile(Metafile metafile);
+        IImage AddImage(Graphics.Image image);
+        IMetafile AddMetafile(Graphics.Metafile metafile);
         IFrame AddFrame(string factoryId, string extensionId);
         IGroup AddGroup();
         IGrid AddGrid();

@@ -27,10 +27,10 @@ namespace Obmevel.Report
 
         IText AddText(float left, float top);
         IText AddText(float left, float top, float angle);
-        IImage AddImage(Image image, float left, float top);
-        IImage AddImage(Image image, float left, float top, float angle);
-        IMetafile AddMetafile(Metafile metafile, float left, float top);
-        IMetafile AddMetafile(Metafile metafile, float left, float top, float angle);
+        IImage AddImage(Graphics.Image image, float left, float top);
+        IImage AddImage(Graphics.Image image, float left, float top, float angle);
+        IMetafile AddMetafile(Graphics.Metafile metafile, float left, float top);
+        IMetafile AddMetafile(Graphics.Metafile metafile, float left, float top, float angle);
         IFrame AddFrame(string factoryId, string extensionId, float left, float top);
         IFrame AddFrame(string factoryId, string extensionId, float left, float top, float angle);
         IGroup AddGroup(float left, float top);

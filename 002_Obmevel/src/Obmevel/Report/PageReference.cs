@@ -5,10 +5,8 @@
  * is already placed. Process hands the element to a visitor, calling Process before Exit.
  */
 using System;
-using Obmevel.Content;
 using Obmevel.Report.Text;
 using Obmevel.Report.Projection;
-using Obmevel.Report.Projection.Document;
 using Obmevel.Report.Projection.PageReference;
 
 namespace Obmevel.Report

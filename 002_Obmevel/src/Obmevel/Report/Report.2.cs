@@ -12,6 +12,8 @@ using System.IO;
 using Obmevel.Graphics;
 using Obmevel.PDF;
 using Obmevel.Utils;
+using IGraphics = Obmevel.Graphics.IGraphics;
+using Stream = System.IO.Stream;
 
 namespace Obmevel.Report
 {

@@ -1,16 +1,15 @@
 using System;
 using System.Collections.Generic;
-using Obmevel.IO;
 using Obmevel.Graphics;
 using Obmevel.TTF;
-using Obmevel.Report.Units;
 using Obmevel.Report.IO;
-using Obmevel.Report.API;
 using Obmevel.Report.Preferences;
 using Obmevel.Report.Projection;
 using Obmevel.Report.Section;
 using Obmevel.Report.Bookmarks;
 using Obmevel.Report.Text;
+using Font = Obmevel.Graphics.Font;
+using SectionCollection = Obmevel.Report.Section.SectionCollection;
 
 namespace Obmevel.Report
 {

@@ -12,6 +12,10 @@ namespace Obmevel.Utils
     {
         private partial class Enumerator : IEnumerator<char>
         {
+            private char[] _buffer;
+            private int _count;
+            private int _index;
+
             public Enumerator (char[] buffer, int count)
             {
                 _buffer = buffer;

@@ -17,6 +17,9 @@ namespace Obmevel.Utils
 		/// </summary>
 		public partial class Entry
 		{
+			private T _item;
+			private Entry _next;
+
 			//------------------------------------------------------------------------
 			
 			/// <summary>

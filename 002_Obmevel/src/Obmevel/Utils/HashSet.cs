@@ -14,6 +14,7 @@ namespace Obmevel.Utils
 		private int _capacity;
 		private int _count;
 		private IEqualityComparer<T> _comparer;
+		private Entry[] _buffer;
 
 		#region Constructors
 

@@ -8,7 +8,6 @@
 using System;
 using System.IO;
 using Obmevel.TTF;
-using Obmevel.TTF.Tables;
 using Obmevel.Utils;
 using Obmevel.Graphics.Fonts;
 

@@ -8,7 +8,6 @@
 using System;
 using System.IO;
 using System.Xml;
-using TechWriter;
 using System.Collections.Generic;
 
 namespace Jaltetor.TechWriter.Common

@@ -155,7 +155,7 @@ namespace Jaltetor.TechWriter.Common {
             try {
                 if( ZipFile.IsZipFile( path ) ) {
                     projectZip = new ZipFile( path );
-                    reader = new StreamReader( projectZip.Entries[ 0 ].OpenReader() );
+                    reader = new StreamReader( projectZip[ 0 ].OpenReader() );
                 }
                 else {
                     reader = new StreamReader( path );

@@ -36,36 +36,36 @@ namespace Jaltetor.TechWriter.Common
       mNsMgr = new XmlNamespaceManager(new NameTable());
       mNsMgr.AddNamespace("d", "http://docbook.org/ns/docbook");
 
-      mNormalStyle = RtfParagraphStyle.STYLE_NORMAL;
+      mNormalStyle = RtfParagraphStyle.StyleNormal;
       mNormalStyle.SetIndentLeft(18);
       mNormalStyle.SetSpacingBefore(5);
       mNormalStyle.SetSpacingAfter(4);
       mNormalStyle.SetFontName("Arial");
       mNormalStyle.Size = 9;
 
-      mListStyle = new RtfParagraphStyle("List", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.Color.BLACK);
+      mListStyle = new RtfParagraphStyle("List", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.BaseColor.Black);
       mListStyle.SetIndentLeft(18);
       mListStyle.SetSpacingBefore(0);
       mListStyle.SetSpacingAfter(0);
 
-      mExampleStyle = new RtfParagraphStyle("Example", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.Color.BLACK);
+      mExampleStyle = new RtfParagraphStyle("Example", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.BaseColor.Black);
       mExampleStyle.SetIndentLeft(18);
 
-      mTitleStyle = new RtfParagraphStyle("Title", "Arial", 20, RtfFont.BOLD, iTextSharp.text.Color.BLACK);
-      mTocTitleStyle = new RtfParagraphStyle("TocTitle", "Arial", 14, RtfFont.BOLD, iTextSharp.text.Color.BLACK);
+      mTitleStyle = new RtfParagraphStyle("Title", "Arial", 20, RtfFont.BOLD, iTextSharp.text.BaseColor.Black);
+      mTocTitleStyle = new RtfParagraphStyle("TocTitle", "Arial", 14, RtfFont.BOLD, iTextSharp.text.BaseColor.Black);
       mTocTitleStyle.SetAlignment(Element.ALIGN_RIGHT);
       mTocTitleStyle.SetSpacingAfter(9);
-      mTableStyle = new RtfParagraphStyle("Table", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.Color.BLACK);
-      mTableCellStyle = new RtfParagraphStyle("Table Cell", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.Color.BLACK);
+      mTableStyle = new RtfParagraphStyle("Table", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.BaseColor.Black);
+      mTableCellStyle = new RtfParagraphStyle("Table Cell", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.BaseColor.Black);
 
-      mFooterRightStyle = new RtfParagraphStyle("Footer Right", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.Color.BLACK);
+      mFooterRightStyle = new RtfParagraphStyle("Footer Right", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.BaseColor.Black);
       mFooterRightStyle.SetAlignment(Element.ALIGN_RIGHT);
-      mFooterStyle = new RtfParagraphStyle("Footer", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.Color.BLACK);
+      mFooterStyle = new RtfParagraphStyle("Footer", "Arial", 9, RtfFont.NORMAL, iTextSharp.text.BaseColor.Black);
 
-      mSubheadingStyle = new RtfParagraphStyle("Subheading", "Arial", 10, RtfFont.BOLD, iTextSharp.text.Color.BLACK);
+      mSubheadingStyle = new RtfParagraphStyle("Subheading", "Arial", 10, RtfFont.BOLD, iTextSharp.text.BaseColor.Black);
       mSubheadingStyle.SetSpacingBefore(9);
 
-      mHeadingStyles[3] = new RtfParagraphStyle("Heading 4", "Arial", 11, RtfFont.BOLD, iTextSharp.text.Color.BLACK);
+      mHeadingStyles[3] = new RtfParagraphStyle("Heading 4", "Arial", 11, RtfFont.BOLD, iTextSharp.text.BaseColor.Black);
       foreach (RtfParagraphStyle style in mHeadingStyles)
       {
         if (style != null)
@@ -77,7 +77,7 @@ namespace Jaltetor.TechWriter.Common
 
       for (int i = 0; i < mTocStyles.Length; i++)
       {
-        mTocStyles[i] = new RtfParagraphStyle("TOC " + (i + 1).ToString(), "Arial", 9, RtfFont.NORMAL, iTextSharp.text.Color.BLACK);
+        mTocStyles[i] = new RtfParagraphStyle("TOC " + (i + 1).ToString(), "Arial", 9, RtfFont.NORMAL, iTextSharp.text.BaseColor.Black);
         mTocStyles[i].SetIndentLeft(i * 9);
       }
     }
@@ -138,9 +138,9 @@ namespace Jaltetor.TechWriter.Common
     private RtfParagraphStyle mListStyle;
     private RtfParagraphStyle[] mHeadingStyles = new RtfParagraphStyle[]
     {
-      RtfParagraphStyle.STYLE_HEADING_1,
-      RtfParagraphStyle.STYLE_HEADING_2,
-      RtfParagraphStyle.STYLE_HEADING_3,
+      RtfParagraphStyle.StyleHeading1,
+      RtfParagraphStyle.StyleHeading2,
+      RtfParagraphStyle.StyleHeading3,
       null
     };
     private RtfParagraphStyle[] mTocStyles = new RtfParagraphStyle[4];
@@ -170,17 +170,17 @@ namespace Jaltetor.TechWriter.Common
           }
 
           RtfCell docCell = new RtfCell(new Paragraph(cell.InnerText, mTableCellStyle));
-          docCell.BackgroundColor = iTextSharp.text.Color.LIGHT_GRAY;
+          docCell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
           docCell.VerticalAlignment = Element.ALIGN_TOP;
 
           RtfBorderGroup cellBorders = new RtfBorderGroup();
           if (mIncludeTableCellBorders || i == 0)
-            cellBorders.AddBorder(Rectangle.LEFT_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.Color(0, 0, 0));
+            cellBorders.AddBorder(Rectangle.LEFT_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.BaseColor(0, 0, 0));
           if (mIncludeTableCellBorders || i == headCells.Count - 1)
-            cellBorders.AddBorder(Rectangle.RIGHT_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.Color(0, 0, 0));
+            cellBorders.AddBorder(Rectangle.RIGHT_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.BaseColor(0, 0, 0));
           if (mIncludeTableCellBorders)
-            cellBorders.AddBorder(Rectangle.BOTTOM_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.Color(0, 0, 0));
-          cellBorders.AddBorder(Rectangle.TOP_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.Color(0, 0, 0));
+            cellBorders.AddBorder(Rectangle.BOTTOM_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.BaseColor(0, 0, 0));
+          cellBorders.AddBorder(Rectangle.TOP_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.BaseColor(0, 0, 0));
           docCell.SetBorders(cellBorders);
 
           table.AddCell(docCell);
@@ -235,13 +235,13 @@ namespace Jaltetor.TechWriter.Common
 
           RtfBorderGroup cellBorders = new RtfBorderGroup();
           if (mIncludeTableCellBorders || j == 0)
-            cellBorders.AddBorder(Rectangle.LEFT_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.Color(0, 0, 0));
+            cellBorders.AddBorder(Rectangle.LEFT_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.BaseColor(0, 0, 0));
           if (mIncludeTableCellBorders || j == cells.Count - 1)
-            cellBorders.AddBorder(Rectangle.RIGHT_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.Color(0, 0, 0));
+            cellBorders.AddBorder(Rectangle.RIGHT_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.BaseColor(0, 0, 0));
           if (mIncludeTableCellBorders || row == endRow)
-            cellBorders.AddBorder(Rectangle.BOTTOM_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.Color(0, 0, 0));
+            cellBorders.AddBorder(Rectangle.BOTTOM_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.BaseColor(0, 0, 0));
           if (mIncludeTableCellBorders)
-            cellBorders.AddBorder(Rectangle.TOP_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.Color(0, 0, 0));
+            cellBorders.AddBorder(Rectangle.TOP_BORDER, RtfBorder.BORDER_SINGLE, 1, new iTextSharp.text.BaseColor(0, 0, 0));
 
           docCell.SetBorders(cellBorders);
 
@@ -328,7 +328,7 @@ namespace Jaltetor.TechWriter.Common
     {
       Paragraph para = new Paragraph(String.Empty, mExampleStyle);
       para.Clear();
-      para.Add(RtfDirectContent.DIRECT_SOFT_LINEBREAK);
+      para.Add(RtfDirectContent.DirectSoftLinebreak);
 
       if (contents.ChildNodes.Count == 1 && contents.ChildNodes[0].LocalName == "para")
       {
@@ -404,7 +404,7 @@ namespace Jaltetor.TechWriter.Common
         else if (node.NodeType == XmlNodeType.ProcessingInstruction)
         {
           if (node.Name == "lb")
-            para.Add(RtfDirectContent.DIRECT_SOFT_LINEBREAK);
+            para.Add(RtfDirectContent.DirectSoftLinebreak);
         }
         else if (node.NodeType == XmlNodeType.Element)
         {
@@ -413,7 +413,7 @@ namespace Jaltetor.TechWriter.Common
           {
             case "term":
               para.Add(new Chunk(NormalizeText(node.InnerText), FontFactory.GetFont(mNormalStyle.Familyname, mNormalStyle.Size, RtfFont.BOLD)));
-              para.Add(RtfDirectContent.DIRECT_SOFT_LINEBREAK);
+              para.Add(RtfDirectContent.DirectSoftLinebreak);
               break;
             case "listitem":
               para.Add(new Chunk(String.Concat("    ", NormalizeText(node.InnerText)), FontFactory.GetFont(mNormalStyle.Familyname, mNormalStyle.Size, RtfFont.ITALIC)));
@@ -676,7 +676,7 @@ namespace Jaltetor.TechWriter.Common
         }
 
         doc.Open();
-        doc.SetPageSize(PageSize.LETTER);
+        doc.SetPageSize(PageSize.Letter);
         doc.SetMargins(54, 54, 54, 54);
 
         XmlDocument xmlDoc = new XmlDocument();

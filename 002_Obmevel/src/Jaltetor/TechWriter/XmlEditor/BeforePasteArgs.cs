@@ -5,4 +5,8 @@ namespace Jaltetor.TechWriter.XmlEditor
 {
 	public delegate void BeforePasteHandler
 		(object s, BeforePasteArgs e);
+
+	public class BeforePasteArgs : System.ComponentModel.CancelEventArgs
+	{
+	}
 }

@@ -6,4 +6,8 @@ namespace Jaltetor.TechWriter.XmlEditor
 	public delegate void BeforeShortcutEventHandler(
 		XmlEditorControl h, 
 		BeforeShortcutEventArgs e);
+
+	public class BeforeShortcutEventArgs : System.ComponentModel.CancelEventArgs
+	{
+	}
 }

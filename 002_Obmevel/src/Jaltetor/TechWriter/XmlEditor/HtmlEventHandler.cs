@@ -5,4 +5,8 @@ namespace Jaltetor.TechWriter.XmlEditor
 {
 	public delegate void HtmlEventHandler(
 		object s , HtmlEventArgs e);
+
+	public class HtmlEventArgs : System.EventArgs
+	{
+	}
 }

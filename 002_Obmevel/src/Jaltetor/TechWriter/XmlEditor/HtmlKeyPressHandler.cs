@@ -6,4 +6,8 @@ namespace Jaltetor.TechWriter.XmlEditor
 	public delegate void HtmlKeyPressHandler(
 		object sender, 
 		HtmlKeyPressEventArgs e);
+
+	public class HtmlKeyPressEventArgs : System.EventArgs
+	{
+	}
 }

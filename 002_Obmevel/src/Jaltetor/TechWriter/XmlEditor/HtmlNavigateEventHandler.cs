@@ -6,4 +6,8 @@ namespace Jaltetor.TechWriter.XmlEditor
 	public delegate void HtmlNavigateEventHandler(
 		object s, 
 		HtmlNavigateEventArgs e);
+
+	public class HtmlNavigateEventArgs : System.EventArgs
+	{
+	}
 }

@@ -6,6 +6,7 @@ namespace Obmevel.Graphics.Fonts
 
     public partial class Arial : Font, IResource
     {
+        private static Resource _resource;
         static Arial()
         {
             _resource = new Resource();

@@ -2,6 +2,7 @@ namespace Obmevel.Graphics.Fonts
 {
 	public partial class ArialBold : Font, IResource
 	{
+		private static Resource _resource;
 		static ArialBold()
 		{
 			_resource = new Resource();

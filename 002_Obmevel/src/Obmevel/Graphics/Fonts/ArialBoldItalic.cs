@@ -4,6 +4,7 @@ namespace Obmevel.Graphics.Fonts
 {
     public partial class ArialBoldItalic : Font, IResource
     {
+        private static Resource _resource;
         static ArialBoldItalic()
         {
             _resource = new Resource();

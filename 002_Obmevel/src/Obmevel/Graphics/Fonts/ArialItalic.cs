@@ -8,6 +8,7 @@ namespace Obmevel.Graphics.Fonts
 {
 	public partial class ArialItalic : Font, IResource
 	{
+		private static Resource _resource;
 		#region Public Constructors
 
 		public ArialItalic( float size )

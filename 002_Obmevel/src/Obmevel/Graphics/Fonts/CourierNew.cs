@@ -2,6 +2,7 @@ namespace Obmevel.Graphics.Fonts
 {
 	public partial class CourierNew : Font, IResource
 	{
+		private static Resource _resource;
 		#region Methods
 
 		static CourierNew()

@@ -2,6 +2,7 @@ namespace Obmevel.Graphics.Fonts
 {
     public partial class CourierNewBold : Font, IResource
     {
+        private static Resource _resource;
         public CourierNewBold(float size)
             : base(_resource.Stream, size)
         {

@@ -7,6 +7,7 @@ namespace Obmevel.Graphics.Fonts
 	public partial class CourierNewItalic:Font
 		,IResource
 	{
+		private static Resource _resource;
 		static CourierNewItalic()
 		{
 			_resource=new CourierNewItalic.Resource();

@@ -4,12 +4,12 @@
  * same stream.
  */
 using System.IO;
-using Obmevel.TTF.Tables;
 
 namespace Obmevel.Graphics.Fonts
 {
 	public partial class Webdings : Font, IResource
 	{
+		private static Resource _resource;
 		#region IResource
 
 		public string ResourceName
@@ -38,6 +38,7 @@ namespace Obmevel.Graphics.Fonts
 
 	public partial class MonotypeCorsiva : Font, IResource
 	{
+		private static Resource _resource;
 		#region IResource
 
 		public string ResourceName

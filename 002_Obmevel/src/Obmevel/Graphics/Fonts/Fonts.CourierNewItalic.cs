@@ -10,6 +10,7 @@ namespace  Obmevel.Graphics.Fonts
     {
         private partial class Resource
         {
+            private System.IO.Stream _stream;
             public Resource ()
             {
                 Engine eng = new Engine ();

@@ -5,6 +5,7 @@ namespace Obmevel.Graphics.Fonts
 	/// </summary>
 	public partial class Garamond : Font, Obmevel.Graphics.Fonts.IResource
 	{
+		private static Resource _resource;
 		public Garamond(float size) : 
 			base(_resource.Stream, size)
 		{

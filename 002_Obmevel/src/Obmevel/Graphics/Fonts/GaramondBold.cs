@@ -2,6 +2,7 @@ namespace Obmevel.Graphics.Fonts
 {
 	public partial class GaramondBold : Font, IResource
 	{
+		private static Resource _resource;
 		#region Methods
 
 		static GaramondBold()

@@ -6,6 +6,7 @@ namespace Obmevel.Graphics.Fonts
 
     public partial class GaramondItalic : Font, IResource
     {
+        private static Resource _resource;
         static GaramondItalic()
         {
             _resource = new Resource();

@@ -2,6 +2,7 @@ namespace Obmevel.Graphics.Fonts
 {
     public partial class Impact : Font, IResource
     {
+        private static Resource _resource;
         static Impact()
         {
             _resource = new Resource();

@@ -3,11 +3,10 @@
  * constructor; each instance reads that stream at the requested size.
  */
 using System.IO;
-using Obmevel.IO;
-using Obmevel.Native;
 
 namespace Obmevel.Graphics.Fonts {
     public partial class SansSerif : Font, IResource {
+        private static Resource _resource;
         static SansSerif() {
             _resource = new SansSerif.Resource();
         }

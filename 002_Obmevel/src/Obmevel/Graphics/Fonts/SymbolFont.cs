@@ -6,6 +6,7 @@ namespace Obmevel.Graphics.Fonts
 {
 	public partial class Symbol : Font, IResource
 	{
+		private static Resource _resource;
 		#region IResource
 
 		public string ResourceName

@@ -6,6 +6,7 @@ namespace Obmevel.Graphics.Fonts
 
     public partial class Tahoma : Font, IResource
     {
+        private static Resource _resource;
         static Tahoma()
         {
             _resource = new Resource();

@@ -7,6 +7,7 @@ namespace Obmevel.Graphics.Fonts
 	{
 		private partial class Resource
 		{
+			private System.IO.Stream _stream;
 			#region Constructors
 
 			public Resource()

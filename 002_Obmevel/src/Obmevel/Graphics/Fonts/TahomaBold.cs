@@ -2,6 +2,7 @@ namespace Obmevel.Graphics.Fonts
 {
     public partial class TahomaBold : Font, IResource
     {
+        private static Resource _resource;
         public TahomaBold(float size)
             : base(_resource.Stream, size)
         {

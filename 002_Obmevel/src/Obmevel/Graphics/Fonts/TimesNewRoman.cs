@@ -6,6 +6,7 @@ namespace Obmevel.Graphics.Fonts
 
     public partial class TimesNewRoman : Font, IResource
     {
+        private static Resource _resource;
         static TimesNewRoman()
         {
             _resource = new Resource();

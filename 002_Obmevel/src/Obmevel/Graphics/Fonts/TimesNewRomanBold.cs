@@ -2,6 +2,7 @@ namespace Obmevel.Graphics.Fonts
 {
     public partial class TimesNewRomanBold : Font, IResource
     {
+        private static Resource _resource;
         public TimesNewRomanBold(float size)
             : base(_resource.Stream, size)
         {

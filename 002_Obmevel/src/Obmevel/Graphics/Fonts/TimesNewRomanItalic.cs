@@ -2,6 +2,7 @@ namespace Obmevel.Graphics.Fonts
 {
 	public partial class TimesNewRomanItalic : Font, IResource
 	{
+		private static Resource _resource;
 		static TimesNewRomanItalic()
 		{
 			_resource = new Resource();

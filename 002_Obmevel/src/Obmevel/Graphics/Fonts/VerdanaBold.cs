@@ -2,6 +2,7 @@ namespace Obmevel.Graphics.Fonts
 {
   public partial class VerdanaBold : Font, IResource
   {
+      private static Resource _resource;
     #region Constructor
 
     static VerdanaBold()

@@ -5,6 +5,7 @@ namespace Obmevel.Graphics.Fonts
 {
 	public partial class VerdanaBoldItalic: Font, IResource
 	{
+		private static Resource _resource;
 		public VerdanaBoldItalic(float size)
 			: base(_resource.Stream, size)
 		{

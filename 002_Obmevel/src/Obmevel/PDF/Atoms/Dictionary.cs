@@ -9,6 +9,8 @@ namespace Obmevel.PDF.Atoms
     internal partial class Dictionary
         : List<Dictionary.Entry>, IAtom
     {
+        private int _wrapBound;
+
         // PUBLIC
         public int WrapBound
         {
@@ -84,6 +86,9 @@ namespace Obmevel.PDF.Atoms
         internal partial class Entry
             : IAtom
         {
+            private Name _key;
+            private IAtom _value;
+
             // CONSTRUCTOR
             public Entry(Name key, IAtom value)
             {

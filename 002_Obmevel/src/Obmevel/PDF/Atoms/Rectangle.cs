@@ -6,17 +6,17 @@ namespace Obmevel.PDF.Atoms
 	{
 		#region Variables
 
-		private Graphics.Rectangle _bounds;
+		private Obmevel.Graphics.Rectangle _bounds;
 
 		#endregion
 		#region Methods
 
 		public Rectangle(float x, float y, float width, float height)
 		{
-			_bounds = new Graphics.Rectangle(x, y, width, height);
+			_bounds = new Obmevel.Graphics.Rectangle(x, y, width, height);
 		}
 
-		public Rectangle(Graphics.Rectangle bounds)
+		public Rectangle(Obmevel.Graphics.Rectangle bounds)
 		{
 			_bounds = bounds;
 		}

@@ -3,7 +3,7 @@ using Obmevel.Graphics;
 
 namespace Obmevel.PDF.Operators
 {
-	internal class PathOperator : Obmevel.PDF.Operator
+	internal class PathOperator : Operator
 	{
 		private Obmevel.Graphics.Path _path;
 		private bool _fill;

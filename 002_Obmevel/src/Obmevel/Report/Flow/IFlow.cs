@@ -40,8 +40,8 @@ namespace Obmevel.Report.Flow
 
 		IColumn AddColumn();
 		IText AddText();
-		IImage AddImage(Image image);
-		IMetafile AddMetafile(Metafile metafile);
+		IImage AddImage(Graphics.Image image);
+		IMetafile AddMetafile(Graphics.Metafile metafile);
 		IFrame AddFrame(String factoryId, String extensionId);
 		IGroup AddGroup();
 		IGrid AddGrid();

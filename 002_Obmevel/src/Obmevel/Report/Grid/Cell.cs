@@ -2,7 +2,6 @@ using Obmevel.Report.Flow;
 using Obmevel.Report.Grid;
 using Obmevel.Report.List;
 using Obmevel.Report.Projection;
-using Obmevel.Report.Projection.Grid;
 using Obmevel.Report.Text;
 using Obmevel.Report.Tree;
 using Graphics = Obmevel.Graphics;

@@ -26,8 +26,8 @@ namespace Obmevel.Report.Grid
 		Int32 RowSpan { get; set;}
 
 		IText AddText();
-		IImage AddImage(Image image);
-		IMetafile AddMetafile(Metafile metafile);
+		IImage AddImage(Graphics.Image image);
+		IMetafile AddMetafile(Graphics.Metafile metafile);
 		IFrame AddFrame(String factoryId, String extensionId);
 		IGroup AddGroup();
 		IGrid AddGrid();

@@ -7,7 +7,7 @@ namespace Obmevel.Report.IO
 	/// <summary>
 	/// Читатель документа
 	/// </summary>
-	internal class Reader
+	internal partial class Reader
 	{
 		//----------------------------------------------------------------------------
 		

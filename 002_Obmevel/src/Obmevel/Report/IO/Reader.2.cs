@@ -3,19 +3,9 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using Obmevel.Report.Collections;
-using Obmevel.Report.Sections;
-using Obmevel.Report.Resources;
-using Obmevel.Report.Sections.Hfws;
-using Obmevel.Report.Sections.Blocks;
-using Obmevel.Report.Sections.Layouts;
-using Obmevel.Report.Collections.Tables;
 
 using Obmevel.Utils;
-using Obmevel.Utils.Imaging;
 using Obmevel.Utils.Inflater;
-using Obmevel.Utils.GhostScript;
-using Obmevel.Utils.Dithering;
 
 namespace Obmevel.Report.IO {
 	/// <summary>

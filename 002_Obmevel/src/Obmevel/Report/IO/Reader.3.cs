@@ -5,7 +5,6 @@ using System.IO;
 using System.Xml;
 using Obmevel.Utils;
 using Obmevel.Utils.Inflater;
-using Primitives = Obmevel.Graphics.Primitives;
 using Font       = Obmevel.Graphics.Font;
 using Fonts      = Obmevel.Graphics.Fonts;
 using Image      = Obmevel.Graphics.Image;

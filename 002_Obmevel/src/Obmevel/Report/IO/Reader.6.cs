@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Obmevel.Collections;
 using Obmevel.Utils;
 using Obmevel.Report;
-using Obmevel.Report.Markup;
 using Obmevel.Report.Grid;
 using Obmevel.Report.List;
 using Obmevel.Report.Flow;

@@ -5,6 +5,7 @@ using Obmevel.Graphics;
 using Obmevel.Utils;
 
 using Obmevel.Report.Shapes;
+using Rectangle = Obmevel.Graphics.Rectangle;
 
 namespace Obmevel.Report.IO
 {

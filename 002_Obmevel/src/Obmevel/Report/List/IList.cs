@@ -17,8 +17,8 @@ namespace Obmevel.Report.List
 		Boolean KeepWithNext { get; set;}
 
 		IText AddText();
-		IImage AddImage(Image image);
-		IMetafile AddMetafile(Metafile metafile);
+		IImage AddImage(Graphics.Image image);
+		IMetafile AddMetafile(Graphics.Metafile metafile);
 		IFrame AddFrame(String factoryId, String extensionId);
 		IGroup AddGroup();
 		Grid.IGrid AddGrid();

@@ -44,10 +44,10 @@ namespace Obmevel.Report.Section
 		/// </summary>
 		IText AddText(Single left, Single top);
 		IText AddText(Single left, Single top, Single angle);
-		IImage AddImage(Image image, Single left, Single top);
-		IImage AddImage(Image image, Single left, Single top, Single angle);
-		IMetafile AddMetafile(Metafile metafile, Single left, Single top);
-		IMetafile AddMetafile(Metafile metafile, Single left, Single top, Single angle);
+		IImage AddImage(Graphics.Image image, Single left, Single top);
+		IImage AddImage(Graphics.Image image, Single left, Single top, Single angle);
+		IMetafile AddMetafile(Graphics.Metafile metafile, Single left, Single top);
+		IMetafile AddMetafile(Graphics.Metafile metafile, Single left, Single top, Single angle);
 		/// <summary>
 		/// AddFrame names its content by a factory id and an extension id, while AddImage and
 		/// AddMetafile take the image or metafile object itself.
@@ -92,10 +92,10 @@ namespace Obmevel.Report.Section
 
 		IText AddText(Single left, Single top);
 		IText AddText(Single left, Single top, Single angle);
-		IImage AddImage(Image image, Single left, Single top);
-		IImage AddImage(Image image, Single left, Single top, Single angle);
-		IMetafile AddMetafile(Metafile metafile, Single left, Single top);
-		IMetafile AddMetafile(Metafile metafile, Single left, Single top, Single angle);
+		IImage AddImage(Graphics.Image image, Single left, Single top);
+		IImage AddImage(Graphics.Image image, Single left, Single top, Single angle);
+		IMetafile AddMetafile(Graphics.Metafile metafile, Single left, Single top);
+		IMetafile AddMetafile(Graphics.Metafile metafile, Single left, Single top, Single angle);
 		IFrame AddFrame(String factoryId, String extensionId, Single left, Single top);
 		IFrame AddFrame(String factoryId, String extensionId, Single left, Single top, Single angle);
 		IGroup AddGroup(Single left, Single top);
@@ -132,10 +132,10 @@ namespace Obmevel.Report.Section
 
 		IText AddText(Single left, Single top);
 		IText AddText(Single left, Single top, Single angle);
-		IImage AddImage(Image image, Single left, Single top);
-		IImage AddImage(Image image, Single left, Single top, Single angle);
-		IMetafile AddMetafile(Metafile metafile, Single left, Single top);
-		IMetafile AddMetafile(Metafile metafile, Single left, Single top, Single angle);
+		IImage AddImage(Graphics.Image image, Single left, Single top);
+		IImage AddImage(Graphics.Image image, Single left, Single top, Single angle);
+		IMetafile AddMetafile(Graphics.Metafile metafile, Single left, Single top);
+		IMetafile AddMetafile(Graphics.Metafile metafile, Single left, Single top, Single angle);
 		IFrame AddFrame(String factoryId, String extensionId, Single left, Single top);
 		IFrame AddFrame(String factoryId, String extensionId, Single left, Single top, Single angle);
 		IGroup AddGroup(Single left, Single top);
@@ -185,8 +185,8 @@ namespace Obmevel.Report.Section
 		IWatermark AddWatermark();
 		IDecoration AddDecoration();
 		IText AddText();
-		IImage AddImage(Image image);
-		IMetafile AddMetafile(Metafile metafile);
+		IImage AddImage(Graphics.Image image);
+		IMetafile AddMetafile(Graphics.Metafile metafile);
 		IFrame AddFrame(String factoryId, String extensionId);
 		IGroup AddGroup();
 		IGrid AddGrid();
@@ -222,10 +222,10 @@ namespace Obmevel.Report.Section
 
 		IText AddText(Single left, Single top);
 		IText AddText(Single left, Single top, Single angle);
-		IImage AddImage(Image image, Single left, Single top);
-		IImage AddImage(Image image, Single left, Single top, Single angle);
-		IMetafile AddMetafile(Metafile metafile, Single left, Single top);
-		IMetafile AddMetafile(Metafile metafile, Single left, Single top, Single angle);
+		IImage AddImage(Graphics.Image image, Single left, Single top);
+		IImage AddImage(Graphics.Image image, Single left, Single top, Single angle);
+		IMetafile AddMetafile(Graphics.Metafile metafile, Single left, Single top);
+		IMetafile AddMetafile(Graphics.Metafile metafile, Single left, Single top, Single angle);
 		IFrame AddFrame(String factoryId, String extensionId, Single left, Single top);
 		IFrame AddFrame(String factoryId, String extensionId, Single left, Single top, Single angle);
 		IGroup AddGroup(Single left, Single top);

@@ -20,8 +20,8 @@ namespace Obmevel.Report.Tree
 		Boolean KeepSolid { get; set;}
 
 		IText AddText();
-		IImage AddImage(Image image);
-		IMetafile AddMetafile(Metafile metafile);
+		IImage AddImage(Graphics.Image image);
+		IMetafile AddMetafile(Graphics.Metafile metafile);
 		IFrame AddFrame(String factoryId, String extensionId);
 		IGroup AddGroup();
 		Grid.IGrid AddGrid();
@@ -61,8 +61,8 @@ namespace Obmevel.Report.Tree
 		Boolean KeepWithNext { get; set;}
 
 		IText AddText();
-		IImage AddImage(Image image);
-		IMetafile AddMetafile(Metafile metafile);
+		IImage AddImage(Graphics.Image image);
+		IMetafile AddMetafile(Graphics.Metafile metafile);
 		IFrame AddFrame(String factoryId, String extensionId);
 		IGroup AddGroup();
 		Grid.IGrid AddGrid();

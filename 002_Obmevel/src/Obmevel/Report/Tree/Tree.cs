@@ -1,6 +1,4 @@
-using Obmevel.Collections;
 using Obmevel.Graphics;
-using Obmevel.Report.BackColors;
 using Obmevel.Report.Projection;
 
 namespace Obmevel.Report.Tree

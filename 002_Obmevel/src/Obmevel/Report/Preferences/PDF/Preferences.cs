@@ -4,7 +4,6 @@
  * and exposed read-only, so they are changed through their own members. Only the color space can
  * be replaced.
  */
-using Obmevel.Graphics.PDF;
 
 namespace Obmevel.Report.Preferences.PDF
 {

@@ -1,5 +1,4 @@
 using Obmevel.Graphics;
-using Obmevel.Report.Notation;
 
 namespace Obmevel.Report.Preferences.XPS
 {

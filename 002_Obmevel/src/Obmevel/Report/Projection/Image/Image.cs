@@ -1,5 +1,4 @@
 using Obmevel.Graphics;
-using Obmevel.Report.Projection.Abstract;
 
 namespace Obmevel.Report.Projection.Image
 {

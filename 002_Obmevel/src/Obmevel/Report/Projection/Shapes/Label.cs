@@ -1,5 +1,6 @@
 using Obmevel.Graphics;
 using Obmevel.Report.Shapes;
+using Rectangle = Obmevel.Graphics.Rectangle;
 
 namespace Obmevel.Report.Projection.Shapes
 {

@@ -3,9 +3,9 @@
  * shifts every point by the area's view position plus the scene origin, then fills and strokes
  * with the shape's pen and brush.
  */
-using Obmevel.Collections;
 using Obmevel.Graphics;
 using Obmevel.Report.Shapes;
+using Rectangle = Obmevel.Graphics.Rectangle;
 
 namespace Obmevel.Report.Projection.Shapes
 {
