@@ -32,7 +32,7 @@ namespace TechWriterConsole
 
                 //check for project executable in same directory as program
                 projectProgram = Path.GetDirectoryName(
-                    System.Reflection.Assembly.GetExecutingAssembly().Location) +"\\"+project;
+                    System.Reflection.Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar + project;
             }
 
             if (projectProgram == null)

@@ -8,7 +8,8 @@ namespace TechWriter.Tests
     internal static class TestPaths
     {
         public static readonly string Root = FindRoot();
-        public static readonly string Bin = Path.Combine(Root, "bin");
+        // TW_BIN points the tests at a private build's bin/ (dotnet build -p:TwBuildRoot=...).
+        public static readonly string Bin = Environment.GetEnvironmentVariable("TW_BIN") ?? Path.Combine(Root, "bin");
 
         private static string FindRoot()
         {

@@ -16,15 +16,14 @@ namespace Jaltetor.ProductUpdater {
                 Console.Error.WriteLine("Usage: ProductUpdater \"url\" \"exe path\" [\"project path\"]");
                 return 2;
             }
-            string download = Path.GetTempFileName();
+            // Downloaded beside the exe, so the new file gets the folder's usual permissions.
             WebClient client = new WebClient();
             client.Proxy = WebRequest.DefaultWebProxy;
-            client.DownloadFile(args[0], download);
+            client.DownloadFile(args[0], args[1] + ".new");
 
             //  The old program exits right after starting the updater; its exe can be replaced once it has.
             for (int tries = 0; ; tries++) {
                 try {
-                    File.Copy(download, args[1] + ".new", true);
                     File.Delete(args[1]);
                     File.Move(args[1] + ".new", args[1]);
                     break;
@@ -35,9 +34,9 @@ namespace Jaltetor.ProductUpdater {
                 }
                 Thread.Sleep(500);
             }
-            File.Delete(download);
 
-            Process.Start(args[1], args.Length > 2 ? "\"" + args[2] + "\"" : "");
+            // An unsaved project comes as an empty path: the program then starts without one.
+            Process.Start(args[1], args.Length > 2 && args[2].Length > 0 ? "\"" + args[2] + "\"" : "");
             return 0;
         }
     }

@@ -98,7 +98,7 @@ namespace Jaltetor.TechWriter
                 }
 
                 // Return the Item type without the 's' suffix (i.e. Paragraphs => Paragraph)
-                return mAnnotation.ItemType.Substring(0, mAnnotation.ItemType.Length - 1);
+                return mAnnotation.ItemType.EndsWith("s") ? mAnnotation.ItemType.Substring(0, mAnnotation.ItemType.Length - 1) : mAnnotation.ItemType;
             }
         }
 

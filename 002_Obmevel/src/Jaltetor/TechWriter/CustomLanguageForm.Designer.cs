@@ -126,6 +126,7 @@ namespace Jaltetor.TechWriter
             this.mSaveAsButton.TabIndex = 3;
             this.mSaveAsButton.Text = "Save As...";
             this.mSaveAsButton.UseVisualStyleBackColor = true;
+            this.mSaveAsButton.Click += new System.EventHandler(this.mSaveAsButton_Click);
             // 
             // mHintIcon
             // 

@@ -323,6 +323,7 @@ namespace Jaltetor.TechWriter
             this.mImageList.Images.SetKeyName(5, "");
             this.mImageList.Images.SetKeyName(6, "");
             this.mImageList.Images.SetKeyName(7, "WebServiceSource.png");
+            this.mImageList.Images.SetKeyName(8, "WebsiteSources.png");
             // 
             // mContentsTree
             // 

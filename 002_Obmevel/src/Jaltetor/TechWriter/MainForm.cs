@@ -445,7 +445,7 @@ namespace Jaltetor.TechWriter {
             }
             mSource = null;
 
-            UpdateRecentProjects(fileName);
+            if (mProject != null) UpdateRecentProjects(fileName);
             SetStatus("");
             StopSpinning();
             mCancelButton.Visible = false;
@@ -721,7 +721,7 @@ namespace Jaltetor.TechWriter {
             if ((mProject.Language != null) && (mProject.Language.Length > 0)) {
                 try {
                     ProductConfiguration.LoadCustomLanguage(mProject.Language);
-                } catch (ApplicationException) {
+                } catch (InvalidOperationException) {
                     MessageBox.Show("The following custom language file could not be loaded and its reference has been removed from the project:\n\n" + mProject.Language,
                         "Invalid language file", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     mProject.Language = null;
@@ -1341,7 +1341,7 @@ namespace Jaltetor.TechWriter {
                     Properties.Settings.Default["CheckForUpdates"] = dialog.CheckForUpdates;
                     Properties.Settings.Default.Save();
                 }
-            } catch (InvalidOperationException e) {
+            } catch (Exception e) when (e is InvalidOperationException || e is System.Net.WebException) {
                 if (!automatic) {
                     UpdateDialog dialog = new UpdateDialog("TechWriter Updates", 
                         "Unable to check server for updates at this time:\n\n" + e.Message, false);
@@ -1629,6 +1629,7 @@ namespace Jaltetor.TechWriter {
             if (result == DialogResult.OK) {
                 Settings["RegisteredUser"] = dialog.FirstName + " " + dialog.LastName;
                 Settings["RegisteredEmail"] = dialog.Email;
+                Settings.Save();
             }
         }
 

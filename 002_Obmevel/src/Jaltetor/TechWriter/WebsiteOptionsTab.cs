@@ -165,6 +165,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeScriptFileLength.TabIndex = 21;
 			this.mIncludeScriptFileLength.Text = "Include file size";
 			this.mIncludeScriptFileLength.UseVisualStyleBackColor = true;
+			this.mIncludeScriptFileLength.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeScriptLastModified
 			//
@@ -175,6 +176,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeScriptLastModified.TabIndex = 20;
 			this.mIncludeScriptLastModified.Text = "Include last modified date";
 			this.mIncludeScriptLastModified.UseVisualStyleBackColor = true;
+			this.mIncludeScriptLastModified.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeScriptRemarks
 			//
@@ -185,6 +187,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeScriptRemarks.TabIndex = 13;
 			this.mIncludeScriptRemarks.Text = "Include remarks";
 			this.mIncludeScriptRemarks.UseVisualStyleBackColor = true;
+			this.mIncludeScriptRemarks.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeScriptReferences
 			//
@@ -195,6 +198,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeScriptReferences.TabIndex = 6;
 			this.mIncludeScriptReferences.Text = "Include references";
 			this.mIncludeScriptReferences.UseVisualStyleBackColor = true;
+			this.mIncludeScriptReferences.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeScriptLanguage
 			//
@@ -242,6 +246,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeMediaFileLength.TabIndex = 19;
 			this.mIncludeMediaFileLength.Text = "Include file size";
 			this.mIncludeMediaFileLength.UseVisualStyleBackColor = true;
+			this.mIncludeMediaFileLength.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeMediaLastModified
 			//
@@ -252,6 +257,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeMediaLastModified.TabIndex = 18;
 			this.mIncludeMediaLastModified.Text = "Include last modified date";
 			this.mIncludeMediaLastModified.UseVisualStyleBackColor = true;
+			this.mIncludeMediaLastModified.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeMediaRemarks
 			//
@@ -262,6 +268,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeMediaRemarks.TabIndex = 13;
 			this.mIncludeMediaRemarks.Text = "Include remarks";
 			this.mIncludeMediaRemarks.UseVisualStyleBackColor = true;
+			this.mIncludeMediaRemarks.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeMediaReferences
 			//
@@ -272,6 +279,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeMediaReferences.TabIndex = 8;
 			this.mIncludeMediaReferences.Text = "Include references";
 			this.mIncludeMediaReferences.UseVisualStyleBackColor = true;
+			this.mIncludeMediaReferences.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeMediaType
 			//
@@ -320,6 +328,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeImageReferences.TabIndex = 21;
 			this.mIncludeImageReferences.Text = "Include references";
 			this.mIncludeImageReferences.UseVisualStyleBackColor = true;
+			this.mIncludeImageReferences.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeImageType
 			//
@@ -330,6 +339,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeImageType.TabIndex = 20;
 			this.mIncludeImageType.Text = "Include image format";
 			this.mIncludeImageType.UseVisualStyleBackColor = true;
+			this.mIncludeImageType.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeImageFileLength
 			//
@@ -340,6 +350,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeImageFileLength.TabIndex = 17;
 			this.mIncludeImageFileLength.Text = "Include file size";
 			this.mIncludeImageFileLength.UseVisualStyleBackColor = true;
+			this.mIncludeImageFileLength.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeImageLastModified
 			//
@@ -350,6 +361,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeImageLastModified.TabIndex = 16;
 			this.mIncludeImageLastModified.Text = "Include last modified date";
 			this.mIncludeImageLastModified.UseVisualStyleBackColor = true;
+			this.mIncludeImageLastModified.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeImageRemarks
 			//
@@ -360,6 +372,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeImageRemarks.TabIndex = 13;
 			this.mIncludeImageRemarks.Text = "Include remarks";
 			this.mIncludeImageRemarks.UseVisualStyleBackColor = true;
+			this.mIncludeImageRemarks.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeImageThumbnail
 			//
@@ -370,6 +383,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeImageThumbnail.TabIndex = 5;
 			this.mIncludeImageThumbnail.Text = "Include thumbnail";
 			this.mIncludeImageThumbnail.UseVisualStyleBackColor = true;
+			this.mIncludeImageThumbnail.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeImageComments
 			//
@@ -405,6 +419,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeStyleSheetReferences.TabIndex = 9;
 			this.mIncludeStyleSheetReferences.Text = "Include references";
 			this.mIncludeStyleSheetReferences.UseVisualStyleBackColor = true;
+			this.mIncludeStyleSheetReferences.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeStyleSheetFileLength
 			//
@@ -484,6 +499,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageScripts.TabIndex = 29;
 			this.mIncludePageScripts.Text = "Include scripts";
 			this.mIncludePageScripts.UseVisualStyleBackColor = true;
+			this.mIncludePageScripts.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageExternalLinks
 			//
@@ -494,6 +510,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageExternalLinks.TabIndex = 27;
 			this.mIncludePageExternalLinks.Text = "Include external links";
 			this.mIncludePageExternalLinks.UseVisualStyleBackColor = true;
+			this.mIncludePageExternalLinks.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageInternalLinks
 			//
@@ -504,6 +521,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageInternalLinks.TabIndex = 26;
 			this.mIncludePageInternalLinks.Text = "Include internal links";
 			this.mIncludePageInternalLinks.UseVisualStyleBackColor = true;
+			this.mIncludePageInternalLinks.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageMedia
 			//
@@ -514,6 +532,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageMedia.TabIndex = 25;
 			this.mIncludePageMedia.Text = "Include embedded media";
 			this.mIncludePageMedia.UseVisualStyleBackColor = true;
+			this.mIncludePageMedia.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageStyleSheets
 			//
@@ -524,6 +543,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageStyleSheets.TabIndex = 24;
 			this.mIncludePageStyleSheets.Text = "Include style sheets";
 			this.mIncludePageStyleSheets.UseVisualStyleBackColor = true;
+			this.mIncludePageStyleSheets.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageImages
 			//
@@ -534,6 +554,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageImages.TabIndex = 23;
 			this.mIncludePageImages.Text = "Include images";
 			this.mIncludePageImages.UseVisualStyleBackColor = true;
+			this.mIncludePageImages.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageReferences
 			//
@@ -544,6 +565,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageReferences.TabIndex = 22;
 			this.mIncludePageReferences.Text = "Include references";
 			this.mIncludePageReferences.UseVisualStyleBackColor = true;
+			this.mIncludePageReferences.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageMetaTags
 			//
@@ -554,6 +576,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageMetaTags.TabIndex = 17;
 			this.mIncludePageMetaTags.Text = "Include meta tags";
 			this.mIncludePageMetaTags.UseVisualStyleBackColor = true;
+			this.mIncludePageMetaTags.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageKeywords
 			//
@@ -564,6 +587,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageKeywords.TabIndex = 16;
 			this.mIncludePageKeywords.Text = "Include keywords";
 			this.mIncludePageKeywords.UseVisualStyleBackColor = true;
+			this.mIncludePageKeywords.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageFileLength
 			//
@@ -574,6 +598,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageFileLength.TabIndex = 15;
 			this.mIncludePageFileLength.Text = "Include file size";
 			this.mIncludePageFileLength.UseVisualStyleBackColor = true;
+			this.mIncludePageFileLength.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageLastModified
 			//
@@ -584,6 +609,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageLastModified.TabIndex = 14;
 			this.mIncludePageLastModified.Text = "Include last modified date";
 			this.mIncludePageLastModified.UseVisualStyleBackColor = true;
+			this.mIncludePageLastModified.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageRemarks
 			//
@@ -594,6 +620,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludePageRemarks.TabIndex = 13;
 			this.mIncludePageRemarks.Text = "Include remarks";
 			this.mIncludePageRemarks.UseVisualStyleBackColor = true;
+			this.mIncludePageRemarks.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludePageAuthor
 			//
@@ -661,6 +688,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeWebsiteComments.TabIndex = 14;
 			this.mIncludeWebsiteComments.Text = "Include website descriptions";
 			this.mIncludeWebsiteComments.UseVisualStyleBackColor = true;
+			this.mIncludeWebsiteComments.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeWebsiteRemarks
 			//
@@ -671,6 +699,7 @@ namespace Jaltetor.TechWriter
 			this.mIncludeWebsiteRemarks.TabIndex = 13;
 			this.mIncludeWebsiteRemarks.Text = "Include remarks";
 			this.mIncludeWebsiteRemarks.UseVisualStyleBackColor = true;
+			this.mIncludeWebsiteRemarks.Click += new System.EventHandler(this.OnOptionClick);
 			// 
 			// mIncludeHomePage
 			//

@@ -584,8 +584,6 @@ namespace Obmevel.PDF
             }
 
             return totalWidth;
-
-            return totalWidth;
         }
 
         public void DrawString(float x, float y, string text)

@@ -921,7 +921,7 @@ namespace Obmevel.Report
 
         #region Image methods
 
-        public void DrawImage(Image image, float x, float y, float width, float height)
+        public void DrawImage(Graphics.Image image, float x, float y, float width, float height)
         {
             this._writer.Write((byte)C.DRAW_IMAGE);
 

@@ -83,7 +83,7 @@ namespace Obmevel.Report
 			//------------------------------
 			// Adjust the size
 			//------------------------------
-			if ((_width.Type == WidthType.Automatic) || (_height.Type == HeightType.Automatic))
+			if ((_width.Type == WidthType.Default) || (_height.Type == HeightType.Default))
 			{
 				Obmevel.Graphics.Size size = _extension.OnMeasure(graphics);
 				width = size.Width;

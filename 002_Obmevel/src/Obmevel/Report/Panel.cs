@@ -50,7 +50,7 @@ namespace Obmevel.Report
 
     public ILine AddLine()
     {
-      Line line = new Line( _report );
+      Shapes.Line line = new Shapes.Line( _report );
       _content.Add( line );
       return line;
     }

@@ -490,7 +490,7 @@ namespace Obmevel.Report.Projection.Canvas
                   if (report.Ids.ContainsKey(destination))
                   {
                     Obmevel.Report.Element element = report.Ids[destination];
-                    Obmevel.Report.Destination dest = element.GetDestination();
+                    Obmevel.Report.Projection.Destination dest = element.GetDestination();
 
                     if (dest != null)
                       graphics.StartHyperlink(dest.Page.AbsoluteIndex, dest.X, dest.Y);

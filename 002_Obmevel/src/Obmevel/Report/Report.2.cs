@@ -101,7 +101,7 @@ namespace Obmevel.Report
                         doc.Info.Modified = _report.Info.Modified;
 
                         // User properties
-                        foreach (KeyValuePair<string, string> property in _report.Info.Properties)
+                        foreach (KeyValuePair<string, string> property in ((Obmevel.Report.Info)_report.Info).Properties)
                         {
                             // Every custom property of the report is copied with its key and value
                             // unchanged.
@@ -199,7 +199,7 @@ namespace Obmevel.Report
                         doc.Info.Modified = _report.Info.Modified;
 
                         // User properties
-                        foreach (KeyValuePair<string, string> property in _report.Info.Properties)
+                        foreach (KeyValuePair<string, string> property in ((Obmevel.Report.Info)_report.Info).Properties)
                         {
                             doc.Info.AddProperty (property.Key, property.Value);
                         }

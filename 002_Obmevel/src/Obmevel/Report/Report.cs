@@ -26,13 +26,13 @@ namespace Obmevel.Report
 		private Dictionary<Font, int>			_fontIndexes;
 		private Dictionary<Brush, int>			_brushIndexes;
 		private Dictionary<Pen, int>			_penIndexes;
-		private Dictionary<Image, int>			_imageIndexes;
+		private Dictionary<Graphics.Image, int>			_imageIndexes;
 		private Dictionary<Style, int>			_styleIndexes;
 		private Dictionary<Hyperlink, int>		_hyperlinkIndexes;
 		private List<Font>						_fonts;
 		private List<Brush>						_brushes;
 		private List<Pen>						_pens;
-		private List<Image>						_images;
+		private List<Graphics.Image>						_images;
 		private Dictionary<string, IExtensionFactory> _factories;
 		private FontManager						_fm;
 
@@ -47,13 +47,13 @@ namespace Obmevel.Report
 			_fontIndexes = new Dictionary<Font, int>(100);
 			_brushIndexes = new Dictionary<Brush, int>(100);
 			_penIndexes = new Dictionary<Pen, int>(100);
-			_imageIndexes = new Dictionary<Image, int>(100);
+			_imageIndexes = new Dictionary<Graphics.Image, int>(100);
 			_styleIndexes = new Dictionary<Style, int>(100);
 			_hyperlinkIndexes = new Dictionary<Hyperlink, int>(100);
 			_fonts = new List<Font>();
 			_brushes = new List<Brush>();
 			_pens = new List<Pen>();
-			_images = new List<Image>();
+			_images = new List<Graphics.Image>();
 			_factories = new Dictionary<string, IExtensionFactory>(5);
 			_fm = new FontManager();
 		}
@@ -94,7 +94,7 @@ namespace Obmevel.Report
 			get { return _penIndexes; }
 		}
 
-		internal Dictionary<Image, int> ImageIndexes
+		internal Dictionary<Graphics.Image, int> ImageIndexes
 		{
 			get { return _imageIndexes; }
 		}
@@ -114,7 +114,7 @@ namespace Obmevel.Report
 			get { return _pens; }
 		}
 
-		internal List<Image> Images
+		internal List<Graphics.Image> Images
 		{
 			get { return _images; }
 		}

@@ -9,8 +9,8 @@ namespace Obmevel.XPS
         private int[] _indexes;
         private List<Font> _fonts;
         private List<Image> _images;
-        private Dictionary<Graphics.Font, Font> _fontHash;
-        private Dictionary<Graphics.Image, Image> _imageHash;
+        private Dictionary<Obmevel.Graphics.Font, Font> _fontHash;
+        private Dictionary<Obmevel.Graphics.Image, Image> _imageHash;
         private Dictionary<Target, Target> _targetHash;
         private Info _info;
         private PageCollection _pages;
@@ -22,8 +22,8 @@ namespace Obmevel.XPS
             _indexes = new int[3];
             _fonts = new List<Font>(25);
             _images = new List<Image>(25);
-            _fontHash = new Dictionary<Graphics.Font, Font>(100);
-            _imageHash = new Dictionary<Graphics.Image, Image>(100);
+            _fontHash = new Dictionary<Obmevel.Graphics.Font, Font>(100);
+            _imageHash = new Dictionary<Obmevel.Graphics.Image, Image>(100);
             _targetHash = new Dictionary<Target, Target>(100);
             _info = new Info();
             _pages = new PageCollection();
@@ -67,7 +67,7 @@ namespace Obmevel.XPS
             return bookmark;
         }
 
-        public Font GetFont(Graphics.Font font)
+        public Font GetFont(Obmevel.Graphics.Font font)
         {
             if (_fontHash.ContainsKey(font))
                 return _fontHash[font];
@@ -92,7 +92,7 @@ namespace Obmevel.XPS
             return resourceFont;
         }
 
-        public Image GetImage(Graphics.Image image)
+        public Image GetImage(Obmevel.Graphics.Image image)
         {
             if (_imageHash.ContainsKey(image))
                 return _imageHash[image];

@@ -455,7 +455,7 @@ namespace Obmevel.XPS
 				_writer.SetAttribute("StrokeDashArray", buffer.ToString());
 			}
 
-			if (_pen.Cap != PenCap.Flat)
+			if (_pen.Cap != LineCap.Flat)
 			{
 				string cap = _pen.Cap.ToString();
 				
@@ -465,7 +465,7 @@ namespace Obmevel.XPS
 					_writer.SetAttribute("StrokeDashCap", cap);
 			}
 
-			if (_pen.Join != PenJoin.Miter)
+			if (_pen.Join != LineJoin.Miter)
 				_writer.SetAttribute("StrokeLineJoin", _pen.Join.ToString());
 
 			if (_pen.MiterLimit != 10)

@@ -719,7 +719,11 @@ namespace Jaltetor.TechWriter.Common
 				throw new InvalidDataException(string.Format("Invalid AnnotationType value: {0}", record[5]));
 			}
 
-			if (AnnotationType == AnnotationType.Remarks)
+			if (AnnotationType == AnnotationType.Title)
+			{
+				Text = record[6];
+			}
+			else if (AnnotationType == AnnotationType.Remarks)
 			{
 				CommentBlock block = CommentBlock.FromPlainText("placeholder\r\n" + record[6]);
 				Xml = block.Remarks;
@@ -803,6 +807,10 @@ namespace Jaltetor.TechWriter.Common
 				}
 
 				char[] characters = line.ToCharArray();
+				if (embedded && characters.Length == 0)
+				{
+					builder.Append("\n"); // A blank line inside an embedded string
+				}
 				for (int i = 0; i < characters.Length; )
 				{
 					end = false;

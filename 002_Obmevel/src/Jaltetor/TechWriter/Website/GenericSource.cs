@@ -313,7 +313,7 @@ namespace Jaltetor.TechWriter.Website
             // append dynamic parameter portion
             if (DynamicParameter != null && DynamicParameter.Length > 0 && url.Query != null && url.Query.Length > 0)
             { 
-                String[] components = url.Query.Replace("&amp;", "&").Split('&');
+                String[] components = url.Query.Substring(1).Replace("&amp;", "&").Split('&');
                 
                 String sep = "?";
                 foreach (String component in components)
@@ -1520,7 +1520,7 @@ namespace Jaltetor.TechWriter.Website
 
         public Bitmap GetScreenshot()
         {
-            Bitmap image = new Bitmap(mBrowser.Width, mBrowser.Height, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+            Bitmap image = new Bitmap(mBrowser.Width, mBrowser.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics gfx = Graphics.FromImage(image);
             IntPtr hdcDest = gfx.GetHdc();
             IntPtr hdcSrc = mBrowser.Handle;

@@ -454,7 +454,7 @@ namespace Jaltetor.TechWriter.Website {
 
                     string fileName = mProject.ImageCache.GetImageFile(page.ScreenshotId).Id;
                     Bitmap image = mProject.ImageCache.GetImage(page.ScreenshotId);
-                    image.Save(ImageFolder + @"\" + fileName, ImageFormat.Png);
+                    using (System.IO.Stream file = System.IO.File.Create(ImageFolder + @"\" + fileName)) image.Save(file, ImageFormat.Png);
                     image.Dispose();
 
                     writer.WriteStartElement("section");
@@ -818,7 +818,7 @@ namespace Jaltetor.TechWriter.Website {
         private void MapImageTopics(XmlWriter writer, List<WebsiteImage> images) {
 
             Summary summary = new Summary(null, null, string.Empty, null);
-            IDescribable annotation = mSource.ApplyAnnotations(summary, "Images", mAnnotationMap, string.Format(mTextMap["PagesTitle"], mSource.Name));
+            IDescribable annotation = mSource.ApplyAnnotations(summary, "Images", mAnnotationMap, string.Format(mTextMap["ImagesTitle"], mSource.Name));
 
             writer.WriteStartElement("section");
             writer.WriteAttributeString("xml:id", GenerateId(mSource.Name, "Images"));
@@ -928,7 +928,7 @@ namespace Jaltetor.TechWriter.Website {
                 if (mProject.IncludeImageThumbnail && image.ThumbnailId != null) {
                     string fileName = GenerateId(mSource.Name + "-IMG-" + image.Name, "Images") + ".png";
                     Bitmap bitmap = mProject.ImageCache.GetImage(image.ThumbnailId);
-                    bitmap.Save(ImageFolder + @"\" + fileName, ImageFormat.Png);
+                    using (System.IO.Stream file = System.IO.File.Create(ImageFolder + @"\" + fileName)) bitmap.Save(file, ImageFormat.Png);
 
                     writer.WriteStartElement("section");
                     writer.WriteAttributeString("role", "inline");

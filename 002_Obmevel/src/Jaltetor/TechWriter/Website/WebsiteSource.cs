@@ -296,7 +296,80 @@ namespace Jaltetor.TechWriter.Website
 
     public override void WriteAnnotationsToXml(ISettings project, XmlWriter writer, CommentModel commentModel)
 		{
+      Dictionary<string, Annotation> annotationMap = Annotation.ListToDictionary(Annotations);
+
+      writer.WriteStartElement("Source");
+      writer.WriteAttributeString("name", Name);
+
+      // The site and each of its items with the texts the output shows: the annotation or else the default.
+      WebsiteSource source = ApplyAnnotations(this, annotationMap, Title);
+      WriteAnnotationToXml(writer, commentModel, SourceItems, null, source.Title, source.Description, source.Remarks);
+
+      foreach (string itemType in GetTopLevelItemTypes())
+      {
+        Annotation key = new Annotation(itemType, string.Empty, AnnotationType.Description);
+        if (annotationMap.ContainsKey(key.Key))
+        {
+          WriteAnnotationToXml(writer, commentModel, itemType, string.Empty, null, annotationMap[key.Key].Xml, null);
+        }
+      }
+      foreach (WebsitePage item in Pages)
+      {
+        WebsitePage annotated = ApplyAnnotations(item, annotationMap, item.Title);
+        WriteAnnotationToXml(writer, commentModel, PageItems, item.Name, annotated.Title, annotated.Description, annotated.Remarks);
+      }
+      foreach (WebsiteStyleSheet item in StyleSheets)
+      {
+        WebsiteStyleSheet annotated = ApplyAnnotations(item, annotationMap, item.Title);
+        WriteAnnotationToXml(writer, commentModel, StyleSheetItems, item.Name, annotated.Title, annotated.Description, annotated.Remarks);
+      }
+      foreach (WebsiteImage item in Images)
+      {
+        WebsiteImage annotated = ApplyAnnotations(item, annotationMap, item.Title);
+        WriteAnnotationToXml(writer, commentModel, ImageItems, item.Name, annotated.Title, annotated.Description, annotated.Remarks);
+      }
+      foreach (WebsiteEmbeddedMedia item in Media)
+      {
+        WebsiteEmbeddedMedia annotated = ApplyAnnotations(item, annotationMap, item.Title);
+        WriteAnnotationToXml(writer, commentModel, EmbeddedMediaItems, item.Name, annotated.Title, annotated.Description, annotated.Remarks);
+      }
+      foreach (WebsiteScript item in Scripts)
+      {
+        WebsiteScript annotated = ApplyAnnotations(item, annotationMap, item.Title);
+        WriteAnnotationToXml(writer, commentModel, ScriptItems, item.Name, annotated.Title, annotated.Description, annotated.Remarks);
+      }
+
+      // The annotations of items the site no longer has.
+      List<string> written = new List<string>();
+      foreach (Annotation annotation in GetMismatchedAnnotations())
+      {
+        string itemKey = annotation.ItemType + "|" + annotation.ItemName;
+        if (written.Contains(itemKey)) continue;
+        written.Add(itemKey);
+        Annotation key = new Annotation(annotation.ItemType, annotation.ItemName, AnnotationType.Title);
+        string title = Annotation.GetText(annotationMap, key, null);
+        key.AnnotationType = AnnotationType.Description;
+        DocBookFragment description = Annotation.GetXml(annotationMap, key, null);
+        key.AnnotationType = AnnotationType.Remarks;
+        WriteAnnotationToXml(writer, commentModel, annotation.ItemType, annotation.ItemName, title, description, Annotation.GetXml(annotationMap, key, null));
+      }
+
+      writer.WriteEndElement();
 		}
+
+    private static void WriteAnnotationToXml(XmlWriter writer, CommentModel commentModel, string itemType, string itemName, string title, DocBookFragment description, DocBookFragment remarks)
+    {
+      CommentBlock block = new CommentBlock();
+      block.Summary = description;
+      block.Remarks = remarks;
+
+      writer.WriteStartElement("Annotation");
+      writer.WriteAttributeString("type", itemType);
+      if (itemName != null) writer.WriteAttributeString("name", itemName);
+      if (title != null) writer.WriteAttributeString("title", title);
+      block.FormatToXml(commentModel, false, writer);
+      writer.WriteEndElement();
+    }
 
     public override void MinimizeAnnotations()
     {
@@ -568,6 +641,16 @@ namespace Jaltetor.TechWriter.Website
         {
           case PageItems:
             if (!pageMap.ContainsKey(annotation.ItemName))
+            {
+              mismatched.Add(annotation);
+            }
+            break;
+
+          case StyleSheetItems:
+          case ImageItems:
+          case EmbeddedMediaItems:
+          case ScriptItems:
+            if (!GetTopLevelItems(annotation.ItemType).Exists(delegate(IDescribable item) { return item.Name == annotation.ItemName; }))
             {
               mismatched.Add(annotation);
             }

@@ -20,6 +20,8 @@ namespace Obmevel.Report.Grid
         private HeaderCollection _headers;
         private FooterCollection _footers;
         private RowCollection _rows;
+        private SpanManager _spanManager;
+        private SpanManager _savedSpanManager;
 
         private Boolean _keepSolid;
         private Boolean _keepWithNext;

@@ -23,7 +23,7 @@ namespace Obmevel.Report.IO
       _resources = new Dictionary<string, MemoryStream>(25);
       _styles = new Dictionary<string, Style>(25);
       _fonts = new Dictionary<string, Font>(25);
-      _images = new Dictionary<string, Image>(25);
+      _images = new Dictionary<string, Graphics.Image>(25);
       _metafiles = new Dictionary<string, Graphics.Metafile>(25);
       _brushes = new Dictionary<Brush, Brush>(25);
       _pens = new Dictionary<Pen, Pen>(25);
@@ -323,7 +323,7 @@ namespace Obmevel.Report.IO
     {
       if (_reader.IsEmptyElement)
         return;
-      var id = GetAttribute("Id", null);
+      var id = GetAttribute("Id", (string)null);
       if (string.IsNullOrEmpty(id) || _resources.ContainsKey(id))
         throw new ArgumentException("Id");
       var res = new MemoryStream();
@@ -345,7 +345,7 @@ namespace Obmevel.Report.IO
     {
       if (_reader.IsEmptyElement)
         return;
-      var id = GetAttribute("Id", null);
+      var id = GetAttribute("Id", (string)null);
       if (string.IsNullOrEmpty(id) || _resources.ContainsKey(id))
         throw new ArgumentException("Id");
       var res = new MemoryStream();
@@ -364,7 +364,7 @@ namespace Obmevel.Report.IO
     {
       if (_reader.IsEmptyElement)
         return;
-      var id = GetAttribute("Id", null);
+      var id = GetAttribute("Id", (string)null);
       if (string.IsNullOrEmpty(id) || _resources.ContainsKey(id))
         throw new ArgumentException("Id");
       var res = new MemoryStream();
@@ -407,7 +407,7 @@ namespace Obmevel.Report.IO
 
     private void LoadStyle()
     {
-      var id = GetAttribute("Id", null);
+      var id = GetAttribute("Id", (string)null);
       if (string.IsNullOrEmpty(id) || _styles.ContainsKey(id))
         throw new ArgumentException("Id");
       var properties = new PropertyCollection();
@@ -415,19 +415,19 @@ namespace Obmevel.Report.IO
       properties.SetValue("CharSpacing", GetAttribute("CharSpacing", (float)0));
       properties.SetValue("WordSpacing", GetAttribute("WordSpacing", (float)0));
       // --
-      LoadFont("Font", properties, Converter.Split(GetAttribute("Font", null)));
+      LoadFont("Font", properties, Converter.Split(GetAttribute("Font", (string)null)));
       LoadFont("Font", "Font", properties);
       // --
-      LoadBrush("Brush", properties, Converter.Split(GetAttribute("Brush", null)));
+      LoadBrush("Brush", properties, Converter.Split(GetAttribute("Brush", (string)null)));
       LoadBrush("Brush", "Brush", properties);
       // --
-      LoadBrush("Highlight", properties, Converter.Split(GetAttribute("Highlight", null)));
+      LoadBrush("Highlight", properties, Converter.Split(GetAttribute("Highlight", (string)null)));
       LoadBrush("Highlight", "Highlight", properties);
       // --
-      LoadPen("Strikeout", properties, Converter.Split(GetAttribute("Strikeout", null)));
+      LoadPen("Strikeout", properties, Converter.Split(GetAttribute("Strikeout", (string)null)));
       LoadPen("Strikeout", "Strikeout", properties);
       // --
-      LoadPen("Underline", properties, Converter.Split(GetAttribute("Underline", null)));
+      LoadPen("Underline", properties, Converter.Split(GetAttribute("Underline", (string)null)));
       LoadPen("Underline", "Underline", properties);
       // --
       if (!_reader.IsEmptyElement)
@@ -511,7 +511,7 @@ namespace Obmevel.Report.IO
       category = category + ".";
       path = path + (path != "" ? "." : "");
       // --
-      LoadFontStyle(category, properties, Converter.Split(GetAttribute(path + "Style", null)));
+      LoadFontStyle(category, properties, Converter.Split(GetAttribute(path + "Style", (string)null)));
       properties.SetValue(category + "Source", GetAttribute(path + "Source", properties.GetValue(category + "Source", (string)null)));
       properties.SetValue(category + "Size", GetAttribute(path + "Size", properties.GetValue(category + "Size", (float)12)));
       properties.SetValue(category + "Strikeout", GetAttribute(path + "Strikeout", properties.GetValue(category + "Strikeout", false)));
@@ -618,23 +618,23 @@ namespace Obmevel.Report.IO
       return font;
     }
 
-    private Image GetImage(string source)
+    private Graphics.Image GetImage(string source)
     {
       if (_images.ContainsKey(source))
         return _images[source];
       // --
-      Image  image = null;
+      Graphics.Image  image = null;
       if (_resources.ContainsKey(source))
-        image = new Image(_resources[source]);
+        image = new Graphics.Image(_resources[source]);
       else if (_report.Callback != null)
       {
         if (source.StartsWith("Loader:"))
-          image = new Image(_report.Callback.LoadImage(source.Substring(7)));
+          image = new Graphics.Image(_report.Callback.LoadImage(source.Substring(7)));
         else
-          image = new Image(_report.Callback.ResolvePath(source));
+          image = new Graphics.Image(_report.Callback.ResolvePath(source));
       }
       else
-        image = new Image(source);
+        image = new Graphics.Image(source);
       // --
       _images.Add(source, image);
       return image;

@@ -217,7 +217,7 @@ namespace Obmevel.Report.IO
 					case BrushType.Texture:
 					{
 						string source = properties.GetValue(category + "Source", (string)null);
-						Image image = GetImage(source);
+						Graphics.Image image = GetImage(source);
 						float angle = properties.GetValue(category + "Angle", 0F);
 						float scale = properties.GetValue(category + "Scale", 1F);
 						Point offset = GetPoint(category + "Offset", properties);
@@ -226,7 +226,7 @@ namespace Obmevel.Report.IO
 					case BrushType.TextureDirect:
 					{
 						string source = properties.GetValue(category + "Source", (string)null);
-						Image image = GetImage(source);
+						Graphics.Image image = GetImage(source);
 						Matrix transform = GetMatrix(category + "Transform", properties);
 						return new TextureDirectBrush(image, transform);
 					}

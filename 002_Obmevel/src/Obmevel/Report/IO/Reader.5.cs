@@ -14,8 +14,7 @@ namespace Obmevel.Report.IO
 	{
 		private void LoadHeader(IHeader header)
 		{
-			if((header.Repeat=GetAttribute("Repeat", header.Repeat))==Repetitions.AllPages)
-				System.Diagnostics.Debug.Assert(_report.Temporary.PreviousHeaders==null||_report.Temporary.PreviousHeaders.Count==0);
+			header.Repeat=GetAttribute("Repeat", header.Repeat);
 
 			header.Height=LoadHeight(header.Height);
 
@@ -60,8 +59,7 @@ namespace Obmevel.Report.IO
 
 		private void LoadFooter(IFooter footer)
 		{
-			if((footer.Repeat=GetAttribute("Repeat", footer.Repeat))==Repetitions.AllPages)
-				Debug.Assert(_report.Temporary.PreviousFooters==null||_report.Temporary.PreviousFooters.Count==0);
+			footer.Repeat=GetAttribute("Repeat", footer.Repeat);
 
 			footer.Height=LoadHeight(footer.Height);
 

@@ -18,19 +18,19 @@ namespace Obmevel.Report.IO
 
             PropertyCollection properties = new PropertyCollection();
 
-            LoadAlignment("Alignment", properties, Converter.Split(GetAttribute("Alignment", null)));
+            LoadAlignment("Alignment", properties, Converter.Split(GetAttribute("Alignment", (string)null)));
             LoadAlignment("Alignment", "Alignment", properties);
 
-            LoadBorders("Borders", properties, Converter.Split(GetAttribute("Borders", null), ';'));
+            LoadBorders("Borders", properties, Converter.Split(GetAttribute("Borders", (string)null), ';'));
             LoadBorders("Borders", "Borders", properties);
 
-            LoadHorizontalSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", null)));
+            LoadHorizontalSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", (string)null)));
             LoadHorizontalSpacings("Spacings", "Spacings", properties);
 
-            LoadPaddings("Paddings", properties, Converter.Split(GetAttribute("Paddings", null)));
+            LoadPaddings("Paddings", properties, Converter.Split(GetAttribute("Paddings", (string)null)));
             LoadPaddings("Paddings", "Paddings", properties);
 
-            LoadBackground("Background", properties, Converter.Split(GetAttribute("Background", null), ';'));
+            LoadBackground("Background", properties, Converter.Split(GetAttribute("Background", (string)null), ';'));
             LoadBackground("Background", "Background", properties);
 
             if (!_reader.IsEmptyElement)
@@ -91,23 +91,23 @@ namespace Obmevel.Report.IO
 
         private void LoadSite(ISite site)
         {
-            site.Id = GetAttribute("Id", null);
+            site.Id = GetAttribute("Id", (string)null);
             site.Width = LoadWidth(site.Width);
             site.Height = LoadHeight(site.Height);
             site.KeepWithNext = GetAttribute("KeepWithNext", site.KeepWithNext);
 
             PropertyCollection properties = new PropertyCollection();
             
-            LoadBorders("Borders", properties, Converter.Split(GetAttribute("Borders", null), ';'));
+            LoadBorders("Borders", properties, Converter.Split(GetAttribute("Borders", (string)null), ';'));
             LoadBorders("Borders", "Borders", properties);
 
-            LoadSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", null)));
+            LoadSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", (string)null)));
             LoadSpacings("Spacings", "Spacings", properties);
 
-            LoadPaddings("Paddings", properties, Converter.Split(GetAttribute("Paddings", null)));
+            LoadPaddings("Paddings", properties, Converter.Split(GetAttribute("Paddings", (string)null)));
             LoadPaddings("Paddings", "Paddings", properties);
 
-            LoadBackground("Background", properties, Converter.Split(GetAttribute("Background", null), ';'));
+            LoadBackground("Background", properties, Converter.Split(GetAttribute("Background", (string)null), ';'));
             LoadBackground("Background", "Background", properties);
 
             if (!_reader.IsEmptyElement)
@@ -146,7 +146,7 @@ namespace Obmevel.Report.IO
                                         LoadText(site.AddText(GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
                                         break;
                                     case 7: // <Image>
-                                        LoadImage(site.AddImage(GetImage(GetAttribute("Source", null)), GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
+                                        LoadImage(site.AddImage(GetImage(GetAttribute("Source", (string)null)), GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
                                         break;
                                     case 8: // <Group>
                                         LoadGroup(site.AddGroup(GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
@@ -170,7 +170,7 @@ namespace Obmevel.Report.IO
                                         LoadPageNumber(site.AddPageNumber(GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
                                         break;
                                     case 15: // <PageReference>
-                                        LoadPageReference(site.AddPageReference(GetAttribute("Reference", null), GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
+                                        LoadPageReference(site.AddPageReference(GetAttribute("Reference", (string)null), GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
                                         break;
                                     case 16: // <Label>
                                         LoadLabel(site.Shapes.AddLabel());
@@ -200,13 +200,13 @@ namespace Obmevel.Report.IO
                                         LoadPath(site.Shapes.AddPath());
                                         break;
                                     case 25: // <Injector>
-                                        if (_report.Callback != null) _report.Callback.OnInjector(GetAttribute("Name", null), site);
+                                        if (_report.Callback != null) _report.Callback.OnInjector(GetAttribute("Name", (string)null), site);
                                         break;
                                     case 26: // <Metafile>
-                                        LoadMetafile(site.AddMetafile(GetMetafile(GetAttribute("Source", null)), GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
+                                        LoadMetafile(site.AddMetafile(GetMetafile(GetAttribute("Source", (string)null)), GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
                                         break;
                                     case 27: // <Frame>
-                                        LoadFrame(site.AddFrame(GetAttribute("FactoryId", null), GetAttribute("ExtensionId", null), GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
+                                        LoadFrame(site.AddFrame(GetAttribute("FactoryId", (string)null), GetAttribute("ExtensionId", (string)null), GetAttribute("Left", 0f), GetAttribute("Top", 0f), GetAttribute("Angle", 0f)));
                                         break;
                                 }
                                 break;
@@ -232,14 +232,14 @@ namespace Obmevel.Report.IO
 
         private void LoadCanvas(ICanvas canvas)
         {
-            canvas.Id = GetAttribute("Id", null);
+            canvas.Id = GetAttribute("Id", (string)null);
             canvas.Width = LoadWidth(canvas.Width);
             canvas.Height = LoadHeight(canvas.Height);
             canvas.KeepWithNext = GetAttribute("KeepWithNext", canvas.KeepWithNext);
 
             PropertyCollection properties = new PropertyCollection();
 
-            LoadSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", null)));
+            LoadSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", (string)null)));
             LoadSpacings("Spacings", "Spacings", properties);
 
             if (!_reader.IsEmptyElement)
@@ -337,7 +337,7 @@ namespace Obmevel.Report.IO
                                         break;
                                     case 16: // <Hyperlink>
                                         {
-                                            string reference = GetAttribute("Reference", null);
+                                            string reference = GetAttribute("Reference", (string)null);
 
                                             if (reference != null)
                                             {
@@ -370,7 +370,7 @@ namespace Obmevel.Report.IO
                                         {
                                             float x = GetAttribute("X", 0f);
                                             float y = GetAttribute("Y", 0f);
-                                            string text = GetAttribute("Text", null);
+                                            string text = GetAttribute("Text", (string)null);
 
                                             canvas.DrawString(x, y, text);
                                         }
@@ -411,14 +411,14 @@ namespace Obmevel.Report.IO
                                         break;
                                     case 23: // <Lines>
                                         {
-                                            canvas.DrawLines(PointCollection.Parse(GetAttribute("Points", null)));
+                                            canvas.DrawLines(PointCollection.Parse(GetAttribute("Points", (string)null)));
                                         }
                                         break;
                                     case 24: // <Polygon>
                                         {
                                             PaintMode mode = (PaintMode)Enum.Parse(typeof(PaintMode), GetAttribute("Mode", "Stroke"));
 
-                                            canvas.DrawPolygon(PointCollection.Parse(GetAttribute("Points", null)), mode);
+                                            canvas.DrawPolygon(PointCollection.Parse(GetAttribute("Points", (string)null)), mode);
                                         }
                                         break;
                                     case 25: // <Ellipse>
@@ -475,7 +475,7 @@ namespace Obmevel.Report.IO
                                         {
                                             float tension = GetAttribute("Tension", 0f);
 
-                                            canvas.DrawCurve(PointCollection.Parse(GetAttribute("Points", null)), tension);
+                                            canvas.DrawCurve(PointCollection.Parse(GetAttribute("Points", (string)null)), tension);
                                         }
                                         break;
                                     case 30: // <ClosedCurve>
@@ -483,7 +483,7 @@ namespace Obmevel.Report.IO
                                             float tension = GetAttribute("Tension", 0f);
                                             PaintMode mode = (PaintMode)Enum.Parse(typeof(PaintMode), GetAttribute("Mode", "Stroke"));
 
-                                            canvas.DrawClosedCurve(PointCollection.Parse(GetAttribute("Points", null)), tension, mode);
+                                            canvas.DrawClosedCurve(PointCollection.Parse(GetAttribute("Points", (string)null)), tension, mode);
                                         }
                                         break;
                                     case 31: // <Bezier>
@@ -504,7 +504,7 @@ namespace Obmevel.Report.IO
                                         {
                                             PaintMode mode = (PaintMode)Enum.Parse(typeof(PaintMode), GetAttribute("Mode", "Stroke"));
 
-                                            canvas.DrawBeziers(PointCollection.Parse(GetAttribute("Points", null)), mode);
+                                            canvas.DrawBeziers(PointCollection.Parse(GetAttribute("Points", (string)null)), mode);
                                         }
                                         break;
                                     case 33: // <Path>
@@ -554,7 +554,7 @@ namespace Obmevel.Report.IO
                                         break;
                                     case 39: // <Image>
                                         {
-                                            string source = GetAttribute("Source", null);
+                                            string source = GetAttribute("Source", (string)null);
                                             Obmevel.Graphics.Image image = GetImage(source);
                                             float x = GetAttribute("X", 0f);
                                             float y = GetAttribute("Y", 0f);
@@ -565,7 +565,7 @@ namespace Obmevel.Report.IO
                                         }
                                         break;
                                     case 40: // <Injector>
-                                        if (_report.Callback != null) _report.Callback.OnInjector(GetAttribute("Name", null), canvas);
+                                        if (_report.Callback != null) _report.Callback.OnInjector(GetAttribute("Name", (string)null), canvas);
                                         break;
                                 }
                                 break;
@@ -585,7 +585,7 @@ namespace Obmevel.Report.IO
 
         private void LoadPageNumber(IPageNumber pageNumber)
         {
-            pageNumber.Id = GetAttribute("Id", null);
+            pageNumber.Id = GetAttribute("Id", (string)null);
             pageNumber.Style = LoadStyle(pageNumber.Style);
             pageNumber.Template = GetAttribute("Template", "{0}");
             pageNumber.Format = (NumberFormat)Enum.Parse(typeof(NumberFormat), GetAttribute("Format", "Decimal"));
@@ -593,7 +593,7 @@ namespace Obmevel.Report.IO
 
             PropertyCollection properties = new PropertyCollection();
 
-            LoadSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", null)));
+            LoadSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", (string)null)));
             LoadSpacings("Spacings", "Spacings", properties);
 
             if (!_reader.IsEmptyElement)
@@ -634,7 +634,7 @@ namespace Obmevel.Report.IO
 
         private void LoadPageReference(IPageReference pageReference)
         {
-            pageReference.Id = GetAttribute("Id", null);
+            pageReference.Id = GetAttribute("Id", (string)null);
             pageReference.Style = LoadStyle(pageReference.Style);
             pageReference.Template = GetAttribute("Template", "{0}");
             pageReference.Format = (NumberFormat)Enum.Parse(typeof(NumberFormat), GetAttribute("Format", "Decimal"));
@@ -642,7 +642,7 @@ namespace Obmevel.Report.IO
 
             PropertyCollection properties = new PropertyCollection();
 
-            LoadSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", null)));
+            LoadSpacings("Spacings", properties, Converter.Split(GetAttribute("Spacings", (string)null)));
             LoadSpacings("Spacings", "Spacings", properties);
 
             if (!_reader.IsEmptyElement)
@@ -685,15 +685,15 @@ namespace Obmevel.Report.IO
         {
             label.X = GetAttribute("X", 0f);
             label.Y = GetAttribute("Y", 0f);
-            label.Text = GetAttribute("Text", null);
+            label.Text = GetAttribute("Text", (string)null);
             label.Angle = GetAttribute("Angle", 0f);
 
             PropertyCollection properties = new PropertyCollection();
 
-            LoadFont("Font", properties, Converter.Split(GetAttribute("Font", null)));
+            LoadFont("Font", properties, Converter.Split(GetAttribute("Font", (string)null)));
             LoadFont("Font", "Font", properties);
 
-            LoadBrush("Brush", properties, Converter.Split(GetAttribute("Brush", null)));
+            LoadBrush("Brush", properties, Converter.Split(GetAttribute("Brush", (string)null)));
             LoadBrush("Brush", "Brush", properties);
 
             if (!_reader.IsEmptyElement)
@@ -743,7 +743,7 @@ namespace Obmevel.Report.IO
 
             PropertyCollection properties = new PropertyCollection();
 
-            LoadPen("Pen", properties, Converter.Split(GetAttribute("Pen", null)));
+            LoadPen("Pen", properties, Converter.Split(GetAttribute("Pen", (string)null)));
 
             if (!_reader.IsEmptyElement)
             {
@@ -781,11 +781,11 @@ namespace Obmevel.Report.IO
 
         private void LoadPolyline(IPolyline polyline)
         {
-            polyline.Points = PointCollection.Parse(GetAttribute("Points", null));
+            polyline.Points = PointCollection.Parse(GetAttribute("Points", (string)null));
 
             PropertyCollection properties = new PropertyCollection();
 
-            LoadPen("Pen", properties, Converter.Split(GetAttribute("Pen", null)));
+            LoadPen("Pen", properties, Converter.Split(GetAttribute("Pen", (string)null)));
 
             if (!_reader.IsEmptyElement)
             {
@@ -823,14 +823,14 @@ namespace Obmevel.Report.IO
 
         private void LoadPolygon(IPolygon polygon)
         {
-            polygon.Points = PointCollection.Parse(GetAttribute("Points", null));
+            polygon.Points = PointCollection.Parse(GetAttribute("Points", (string)null));
 
             PropertyCollection properties = new PropertyCollection();
 
-            LoadPen("Pen", properties, Converter.Split(GetAttribute("Pen", null)));
+            LoadPen("Pen", properties, Converter.Split(GetAttribute("Pen", (string)null)));
             LoadPen("Pen", "Pen", properties);
 
-            LoadBrush("Brush", properties, Converter.Split(GetAttribute("Brush", null)));
+            LoadBrush("Brush", properties, Converter.Split(GetAttribute("Brush", (string)null)));
             LoadBrush("Brush", "Brush", properties);
 
             if (!_reader.IsEmptyElement)
@@ -882,10 +882,10 @@ namespace Obmevel.Report.IO
 
             PropertyCollection properties = new PropertyCollection();
 
-            LoadPen("Pen", properties, Converter.Split(GetAttribute("Pen", null)));
+            LoadPen("Pen", properties, Converter.Split(GetAttribute("Pen", (string)null)));
             LoadPen("Pen", "Pen", properties);
 
-            LoadBrush("Brush", properties, Converter.Split(GetAttribute("Brush", null)));
+            LoadBrush("Brush", properties, Converter.Split(GetAttribute("Brush", (string)null)));
             LoadBrush("Brush", "Brush", properties);
 
             if (!_reader.IsEmptyElement)

@@ -29,12 +29,12 @@ namespace Obmevel.Report.IO
 
 			//pen
             LoadPen("Pen", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute("Pen", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute("Pen", (string)null)));
 			LoadPen("Pen", "Pen", properties);
 
 			//brush
             LoadBrush("Brush", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute("Brush", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute("Brush", (string)null)));
             LoadBrush("Brush", "Brush", properties);
 
             if (!_reader.IsEmptyElement)
@@ -90,7 +90,7 @@ namespace Obmevel.Report.IO
 
             //pen
             LoadPen("Pen", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute("Pen", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute("Pen", (string)null)));
             LoadPen("Pen", "Pen", properties);
 
             if (!_reader.IsEmptyElement)
@@ -140,12 +140,12 @@ namespace Obmevel.Report.IO
 
             //pen
             LoadPen("Pen", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute("Pen", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute("Pen", (string)null)));
             LoadPen("Pen", "Pen", properties);
 
             //brush
             LoadBrush("Brush", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute("Brush", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute("Brush", (string)null)));
             LoadBrush("Brush", "Brush", properties);
 
             if (!_reader.IsEmptyElement)
@@ -193,12 +193,12 @@ namespace Obmevel.Report.IO
 
             //pen
             LoadPen("Pen", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute("Pen", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute("Pen", (string)null)));
             LoadPen("Pen", "Pen", properties);
 
             //brush
             LoadBrush("Brush", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute("Brush", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute("Brush", (string)null)));
             LoadBrush("Brush", "Brush", properties);
 
             if (!_reader.IsEmptyElement)
@@ -535,25 +535,25 @@ namespace Obmevel.Report.IO
             if (path != "")
                 path += ".";
             LoadHorizontalBorders(category, properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "Horizontal", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "Horizontal", (string)null)));
             LoadHorizontalBorders(category, path + "Horizontal", properties);
             LoadVerticalBorders(category, properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "Vertical", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "Vertical", (string)null)));
             LoadVerticalBorders(category, path + "Vertical", properties);
             LoadBorder(category + "Left", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "Left", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "Left", (string)null)));
             LoadBorder(category + "Left", path + "Left", properties);
             LoadBorder(category + "Right", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "Right", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "Right", (string)null)));
             LoadBorder(category + "Right", path + "Right", properties);
             LoadBorder(category + "Top", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "Top", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "Top", (string)null)));
             LoadBorder(category + "Top", path + "Top", properties);
             LoadBorder(category + "Bottom", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "Bottom", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "Bottom", (string)null)));
             LoadBorder(category + "Bottom", path + "Bottom", properties);
             LoadCorners(category + "Corners", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "Corners", null), ';'));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "Corners", (string)null), ';'));
             LoadCorners(category + "Corners", path + "Corners", properties);
 
             if (!_reader.IsEmptyElement && (path == ""))
@@ -708,19 +708,19 @@ namespace Obmevel.Report.IO
             if (path != "")
                 path += ".";
             LoadCorner(category + "TopLeft", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "TopLeft", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "TopLeft", (string)null)));
             LoadCorner(category + "TopLeft", path + "TopLeft", properties);
 
             LoadCorner(category + "TopRight", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "TopRight", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "TopRight", (string)null)));
             LoadCorner(category + "TopRight", path + "TopRight", properties);
 
             LoadCorner(category + "BottomLeft", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "BottomLeft", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "BottomLeft", (string)null)));
             LoadCorner(category + "BottomLeft", path + "BottomLeft", properties);
 
             LoadCorner(category + "BottomRight", properties,
-                Obmevel.Utils.Converter.Split(GetAttribute(path + "BottomRight", null)));
+                Obmevel.Utils.Converter.Split(GetAttribute(path + "BottomRight", (string)null)));
             LoadCorner(category + "BottomRight", path + "BottomRight", properties);
 
             if (!_reader.IsEmptyElement && (path == ""))

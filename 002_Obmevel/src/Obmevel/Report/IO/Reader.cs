@@ -71,8 +71,8 @@ namespace Obmevel.Report.IO {
     private Dictionary<String, MemoryStream> _resources;
     private Dictionary<String, Style> _styles;
     private Dictionary<String, Font> _fonts;
-    private Dictionary<String, Image> _images;
-    private Dictionary<String, Metafile> _metafiles;
+    private Dictionary<String, Graphics.Image> _images;
+    private Dictionary<String, Graphics.Metafile> _metafiles;
     private Dictionary<Brush, Brush> _brushes;
     private Dictionary<Pen, Pen> _pens;
     private Obmevel.Utils.Inflater.Engine _compressor;

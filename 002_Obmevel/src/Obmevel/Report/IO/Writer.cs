@@ -611,7 +611,7 @@ namespace Obmevel.Report.IO
 			{
 				SetAttribute("Width", Converter.ToString(pen.Width, 3));
 			}
-			if (pen.Style != PenStyle.Solid)
+			if (pen.Style != DashStyle.Solid)
 			{
 				SetAttribute("Style", pen.Style.ToString());
 			}
@@ -709,7 +709,7 @@ namespace Obmevel.Report.IO
 			}
 
 			SetAttribute("Size", section.Size.ToString());
-			if (section.Orientation != SectionOrientation.Auto)
+			if (section.Orientation != Orientation.Portrait)
 			{
 				SetAttribute("Orientation", section.Orientation.ToString());
 			}
@@ -2158,7 +2158,7 @@ namespace Obmevel.Report.IO
 				SetAttribute("Template", pageNumber.Template);
 			}
 			SaveSpacingsAsAttribute("Spacings", pageNumber.Spacings);
-			if (pageNumber.Format != NumberFormat.Numeric)
+			if (pageNumber.Format != NumberFormat.Decimal)
 			{
 				SetAttribute("Format", pageNumber.Format.ToString());
 			}
@@ -2188,7 +2188,7 @@ namespace Obmevel.Report.IO
 				SetAttribute("Template", pageReference.Template);
 			}
 			SaveSpacingsAsAttribute("Spacings", pageReference.Spacings);
-			if (pageReference.Format != NumberFormat.Numeric)
+			if (pageReference.Format != NumberFormat.Decimal)
 			{
 				SetAttribute("Format", pageReference.Format.ToString());
 			}

@@ -195,7 +195,7 @@ namespace Obmevel.Report.List {
                     keepMarker = Composition.Mark(item);
                 }
                 MeasureResult result = element.Measure(item, graphics);
-                if (result != MeasureResult.None) { // результат MeasureResult.Some или MeasureResult.All
+                if (result != MeasureResult.All) { // результат MeasureResult.Some или MeasureResult.None
                     // With KeepSolid, every child measured in this pass is reset and None is
                     // returned, so nothing of the item is placed here and its position stays
                     // unchanged.

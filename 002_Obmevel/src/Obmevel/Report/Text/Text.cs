@@ -401,7 +401,7 @@ namespace Obmevel.Report.Text
                     ascent = metrics.Ascent;
                     descent = metrics.Descent;
                     height = metrics.Height;
-                    if (style.FontVariant != FontVariant.None)
+                    if (style.FontVariant != FontVariant.Normal)
                     {
                         graphics.Font = style.GetFont();
                         if (style.FontVariant == FontVariant.Subscript)

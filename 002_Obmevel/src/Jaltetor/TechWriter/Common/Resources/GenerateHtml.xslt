@@ -135,6 +135,7 @@
   <xsl:template match="d:varlistentry"><xsl:apply-templates/></xsl:template>
   <xsl:template match="d:term"><dt><xsl:apply-templates/></dt></xsl:template>
   <xsl:template match="d:varlistentry/d:listitem"><dd><xsl:apply-templates/></dd></xsl:template>
+  <xsl:template match="d:blockquote"><blockquote><xsl:apply-templates/></blockquote></xsl:template>
   <xsl:template match="d:programlisting"><pre><xsl:apply-templates/></pre></xsl:template>
   <xsl:template match="processing-instruction('lb')"><br/></xsl:template>
   <xsl:template match="d:programlisting/processing-instruction('lb')"><xsl:text>&#10;</xsl:text></xsl:template>
@@ -164,10 +165,10 @@
       <xsl:otherwise><xsl:apply-templates/></xsl:otherwise>
     </xsl:choose>
   </xsl:template>
-  <xsl:template match="d:link[@*[local-name()='href']]">
+  <xsl:template match="d:link[@*[local-name()='href']] | d:link[starts-with(@linkend, 'http:') or starts-with(@linkend, 'https:')]" priority="1">
     <xsl:choose>
       <xsl:when test="$enableLinks">
-        <a href="{@*[local-name()='href']}"><xsl:apply-templates/></a>
+        <a href="{@*[local-name()='href'] | @linkend}"><xsl:apply-templates/></a>
       </xsl:when>
       <xsl:otherwise><xsl:apply-templates/></xsl:otherwise>
     </xsl:choose>

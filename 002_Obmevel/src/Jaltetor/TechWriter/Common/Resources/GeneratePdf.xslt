@@ -137,6 +137,10 @@
     <Text Style="code" Width="100%" Spacings="0, 0, 0, 6"><xsl:apply-templates mode="inline"/></Text>
   </xsl:template>
 
+  <xsl:template match="d:blockquote">
+    <Group Paddings="18, 0, 0, 0"><xsl:apply-templates select="*"/></Group>
+  </xsl:template>
+
   <xsl:template match="d:itemizedlist|d:orderedlist|d:simplelist|d:variablelist">
     <List Indent="18" Interval="3" Spacings="0, 0, 0, 6">
       <xsl:choose>
@@ -156,7 +160,7 @@
   <!-- Content that may be blocks or bare inline text. -->
   <xsl:template name="blocks">
     <xsl:choose>
-      <xsl:when test="d:para|d:itemizedlist|d:orderedlist|d:informaltable|d:mediaobject|d:programlisting|d:simplelist|d:term">
+      <xsl:when test="d:para|d:itemizedlist|d:orderedlist|d:informaltable|d:mediaobject|d:programlisting|d:simplelist|d:term|d:blockquote">
         <xsl:apply-templates select="*"/>
       </xsl:when>
       <xsl:otherwise>
@@ -226,8 +230,8 @@
       <xsl:otherwise><xsl:value-of select="translate(., '&#9;&#10;&#13;', '   ')"/></xsl:otherwise>
     </xsl:choose>
   </xsl:template>
-  <xsl:template match="d:link[@*[local-name()='href']]" mode="inline">
-    <Link Reference="{@*[local-name()='href']}" Style="link"><xsl:value-of select="translate(., '&#9;&#10;&#13;', '   ')"/></Link>
+  <xsl:template match="d:link[@*[local-name()='href']] | d:link[starts-with(@linkend, 'http:') or starts-with(@linkend, 'https:')]" mode="inline" priority="1">
+    <Link Reference="{@*[local-name()='href'] | @linkend}" Style="link"><xsl:value-of select="translate(., '&#9;&#10;&#13;', '   ')"/></Link>
   </xsl:template>
   <xsl:template match="*" mode="inline"><xsl:apply-templates mode="inline"/></xsl:template>
 

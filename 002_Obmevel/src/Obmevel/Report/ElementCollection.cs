@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace Obmevel.Report
+{
+	internal class ElementCollection : List<Element>
+	{
+	}
+}
