@@ -1,8 +1,9 @@
 /*
  * Edits the settings of one PDF output: the file name and whether the PDF document has a table of
- * contents, an index, bookmarks and table cell borders. The constructor shows the output's values;
- * each edit writes straight into the output and raises TextChanged, so the control that shows this
- * group can mark the project changed.
+ * contents, an index, bookmarks and table cell borders. XpsGroup and RtfGroup edit the same kinds of
+ * settings of their outputs through it. The constructor shows the output's values; each edit writes
+ * straight into the output and raises TextChanged, so the control that shows this group can mark the
+ * project changed.
  */
 using System;
 using System.ComponentModel;
@@ -13,22 +14,35 @@ namespace Jaltetor.TechWriter.Common
 {
 	public class PdfGroup : UserControl
 	{
-		private PdfOutput mOutput;
+		private Output mOutput;
 		/// <summary>
 		/// False while the constructor fills the controls, so those changes are not edits.
 		/// </summary>
 		private bool mInitialized;
 
 		public PdfGroup(PdfOutput output)
+			: this(output, "PDF Options", "IncludeBookmarks", "Include bookmarks")
+		{
+		}
+
+		/// <summary>
+		/// A group for an output with the same settings, whose third option is the property named
+		/// <paramref name="option"/>, shown as <paramref name="optionText"/>.
+		/// </summary>
+		protected PdfGroup(Output output, string title, string option, string optionText)
 		{
 			InitializeComponent();
 
 			mOutput = output;
+			mGroup.Text = title;
+			mIncludeBookmarks.Tag = option;
+			mIncludeBookmarks.Text = optionText;
 			mFileName.Text = output.FileName;
-			mIncludeToc.Checked = output.IncludeToc;
-			mIncludeIndex.Checked = output.IncludeIndex;
-			mIncludeBookmarks.Checked = output.IncludeBookmarks;
-			mIncludeTableCellBorders.Checked = output.IncludeTableCellBorders;
+			foreach (CheckBox box in new CheckBox[] { mIncludeToc, mIncludeIndex, mIncludeBookmarks, mIncludeTableCellBorders })
+			{
+				box.Checked = (bool)output.GetType().GetProperty((string)box.Tag).GetValue(output, null);
+				box.CheckedChanged += new EventHandler(this.mOption_CheckedChanged);
+			}
 			mInitialized = true;
 		}
 
@@ -41,38 +55,15 @@ namespace Jaltetor.TechWriter.Common
 			}
 		}
 
-		private void mIncludeToc_CheckedChanged(object sender, EventArgs e)
+		/// <summary>
+		/// Writes a checkbox into the output's property that its Tag names.
+		/// </summary>
+		private void mOption_CheckedChanged(object sender, EventArgs e)
 		{
 			if (mInitialized)
 			{
-				mOutput.IncludeToc = mIncludeToc.Checked;
-				OnTextChanged(new EventArgs());
-			}
-		}
-
-		private void mIncludeIndex_CheckedChanged(object sender, EventArgs e)
-		{
-			if (mInitialized)
-			{
-				mOutput.IncludeIndex = mIncludeIndex.Checked;
-				OnTextChanged(new EventArgs());
-			}
-		}
-
-		private void mIncludeBookmarks_CheckedChanged(object sender, EventArgs e)
-		{
-			if (mInitialized)
-			{
-				mOutput.IncludeBookmarks = mIncludeBookmarks.Checked;
-				OnTextChanged(new EventArgs());
-			}
-		}
-
-		private void mIncludeTableCellBorders_CheckedChanged(object sender, EventArgs e)
-		{
-			if (mInitialized)
-			{
-				mOutput.IncludeTableCellBorders = mIncludeTableCellBorders.Checked;
+				CheckBox option = (CheckBox)sender;
+				mOutput.GetType().GetProperty((string)option.Tag).SetValue(mOutput, option.Checked, null);
 				OnTextChanged(new EventArgs());
 			}
 		}
@@ -151,7 +142,7 @@ namespace Jaltetor.TechWriter.Common
 			this.mIncludeToc.TabIndex = 2;
 			this.mIncludeToc.Text = "Include table of contents";
 			this.mIncludeToc.UseVisualStyleBackColor = true;
-			this.mIncludeToc.CheckedChanged += new EventHandler(this.mIncludeToc_CheckedChanged);
+			this.mIncludeToc.Tag = "IncludeToc";
 			// 
 			// mIncludeIndex
 			// 
@@ -162,7 +153,7 @@ namespace Jaltetor.TechWriter.Common
 			this.mIncludeIndex.TabIndex = 3;
 			this.mIncludeIndex.Text = "Include index";
 			this.mIncludeIndex.UseVisualStyleBackColor = true;
-			this.mIncludeIndex.CheckedChanged += new EventHandler(this.mIncludeIndex_CheckedChanged);
+			this.mIncludeIndex.Tag = "IncludeIndex";
 			// 
 			// mIncludeBookmarks
 			// 
@@ -173,7 +164,7 @@ namespace Jaltetor.TechWriter.Common
 			this.mIncludeBookmarks.TabIndex = 4;
 			this.mIncludeBookmarks.Text = "Include bookmarks";
 			this.mIncludeBookmarks.UseVisualStyleBackColor = true;
-			this.mIncludeBookmarks.CheckedChanged += new EventHandler(this.mIncludeBookmarks_CheckedChanged);
+			this.mIncludeBookmarks.Tag = "IncludeBookmarks";
 			// 
 			// mIncludeTableCellBorders
 			// 
@@ -184,7 +175,7 @@ namespace Jaltetor.TechWriter.Common
 			this.mIncludeTableCellBorders.TabIndex = 5;
 			this.mIncludeTableCellBorders.Text = "Include table cell borders";
 			this.mIncludeTableCellBorders.UseVisualStyleBackColor = true;
-			this.mIncludeTableCellBorders.CheckedChanged += new EventHandler(this.mIncludeTableCellBorders_CheckedChanged);
+			this.mIncludeTableCellBorders.Tag = "IncludeTableCellBorders";
 			// 
 			// PdfGroup
 			// 
