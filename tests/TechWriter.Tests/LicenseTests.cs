@@ -6,8 +6,8 @@ using Xunit;
 
 namespace TechWriter.Tests
 {
-    // TechWriterLicenseProvider: an empty key gives the trial; a serial number with the product prefix goes to the
-    // licence library, whose stand-in refuses it.
+    // TechWriterLicenseProvider: an empty key gives the trial; a serial number with the product or bundle prefix goes
+    // to the licence library, whose stand-in refuses it. (Enter Serial's refusal: ServicesTests.)
     public class LicenseTests
     {
         private class ProductSettings : ApplicationSettingsBase
@@ -38,14 +38,10 @@ namespace TechWriter.Tests
         }
 
         [Fact]
-        public void EmptyKeyGivesTrialThatASerialNumberCannotUpgrade()
+        public void EmptyKeyGivesTrial()
         {
-            Product product = new Product();
-            TechWriterLicense license = (TechWriterLicense)GetLicense(product);
+            TechWriterLicense license = (TechWriterLicense)GetLicense(new Product());
             Assert.Equal(LicenseType.Trial, license.LicenseType);
-            Assert.False(license.Update(product, "TW09WBE-1234-5678", "A User"));
-            Assert.Equal(LicenseType.Trial, license.LicenseType);
-            Assert.Equal("", product.Settings["LicenseKey"]);
         }
 
         [Theory]
