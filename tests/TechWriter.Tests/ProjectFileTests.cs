@@ -32,5 +32,26 @@ namespace TechWriter.Tests
             }
             project.Close();
         }
+
+        // A project saved once (no Path in it yet) keeps its output folder; one opened by its bare file name,
+        // as the command-line build gets it, finds its language file in the project's folder.
+        [Fact]
+        public void OpenKeepsOutputFolderAndLanguageFile()
+        {
+            string name = "twopen" + System.Guid.NewGuid().ToString("N");
+            string path = Path.Combine(System.Environment.CurrentDirectory, name + ".wbwriter");
+            WebsiteProject project = ProjectFixture.Create();
+            project.OutputPath = Path.GetTempPath();
+            project.Save(path);
+            project = WebsiteProject.Open(path);
+            Assert.Equal(Path.GetTempPath(), project.OutputPath);
+            project.Language = Path.ChangeExtension(path, ".xml");
+            project.Save(path);
+            project.Close();
+            project = WebsiteProject.Open(name + ".wbwriter");
+            Assert.Equal(Path.ChangeExtension(path, ".xml"), project.Language);
+            project.Close();
+            File.Delete(path);
+        }
     }
 }

@@ -169,12 +169,12 @@ namespace Jaltetor.TechWriter.Common {
                         project.ImageGroups.Add( "Imported Images" );
                         project.ImageCache = new ImageCache( path + @".imagecache", projectZip );
                     }
-                    string newFolderPath = System.IO.Path.GetDirectoryName( path );
+                    string newFolderPath = System.IO.Path.GetDirectoryName( System.IO.Path.GetFullPath( path ) );
                     string oldFolderPath = System.IO.Path.GetDirectoryName( project.Path );
-                    if( project.Path == null || project.OutputPath == null || project.OutputPath.Trim().Length == 0 ) {
+                    if( project.OutputPath == null || project.OutputPath.Trim().Length == 0 ) {
                         project.OutputPath = newFolderPath;
                     }
-                    else if( project.OutputPath.StartsWith( oldFolderPath ) ) {
+                    else if( oldFolderPath != null && project.OutputPath.StartsWith( oldFolderPath ) ) {
                         project.OutputPath = newFolderPath + project.OutputPath.Substring( oldFolderPath.Length );
                     }
                     if( project.Language != null && oldFolderPath != null && project.Language.StartsWith( oldFolderPath ) ) {

@@ -49,6 +49,7 @@
         </xsl:for-each>
       </ul>
       <xsl:call-template name="trial"/>
+      <p class="footer"><xsl:value-of select="/d:article/d:titleabbrev"/></p>
     </body></html>
   </xsl:template>
 
@@ -94,6 +95,7 @@
         </ul>
       </xsl:if>
       <xsl:call-template name="trial"/>
+      <p class="footer"><xsl:value-of select="/d:article/d:titleabbrev"/></p>
     </body></html>
   </xsl:template>
 
