@@ -1,7 +1,7 @@
 // Stand-in declarations for the missing parts of Microsoft's MSHTML COM interop assembly (Microsoft.mshtml),
 // whose pieces are in 002_Obmevel/src/mshtml.
 // The event handler delegates named by the sink helpers' fields and the event provider.
-// Declarations only, generated from the names the first-commit files use.
+// Declarations only.
 
 namespace mshtml
 {

@@ -150,7 +150,8 @@ namespace TechWriterServices
                 case "RegisterRequest":
                     File.AppendAllText(Path.Combine(mData, "registrations.txt"), string.Join("\t", new string[] {
                         values["RegisterFirstName"], values["RegisterLastName"], values["RegisterEmail"], values["RegisterProductCode"] }) + "\n");
-                    return new string[][] { new string[] { "RegisterResponse" },
+                    // the registration proxy reads its reply under the element name SendResponse
+                    return new string[][] { new string[] { "SendResponse" },
                         new string[] { "RegisterSuccessful", "true" },
                         new string[] { "RegisterStatus", "Registered" } };
                 case "SendRequest":

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Xunit;
+using static TechWriter.Tests.TestPaths;
 
 namespace TechWriter.Tests
 {
@@ -10,31 +11,6 @@ namespace TechWriter.Tests
         internal static int Build(string arguments, out string output)
         {
             return TestPaths.Run(Path.Combine(TestPaths.Bin, "TechWriterConsole.exe"), arguments, out output);
-        }
-
-        // The launcher takes an argument starting with / for a switch, so the project is given relative to here.
-        internal static string Quoted(string project)
-        {
-            Uri here = new Uri(Environment.CurrentDirectory + Path.DirectorySeparatorChar);
-            return "\"" + Uri.UnescapeDataString(here.MakeRelativeUri(new Uri(project)).ToString()) + "\"";
-        }
-
-        [Fact]
-        public void BuildsEveryOutputOfTheProject()
-        {
-            string project = ProjectFixture.Save(false);
-            string dir = Path.GetDirectoryName(project);
-            string output;
-            int code = Build(Quoted(project), out output);
-            Assert.True(code == 0, output);
-            Assert.Contains("TechWriter build successfully completed", output);
-            foreach (string file in new[] { "sample.html", "sample.pdf", "sample.doc", "sample.xps" })
-            {
-                Assert.True(new FileInfo(Path.Combine(dir, file)).Length > 0, file);
-            }
-            string docBook = File.ReadAllText(Path.Combine(dir, "sample.xml"));
-            Assert.Contains("Who we are.", docBook);
-            Assert.Contains("Title of contact.html", docBook);
         }
 
         [Fact]

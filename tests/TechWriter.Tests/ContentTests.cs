@@ -11,14 +11,14 @@ namespace TechWriter.Tests
     public class ContentTests
     {
         // Builds the project's DocBook output into a new folder and returns the document.
-        private static XmlDocument BuildDocBook(WebsiteProject project)
+        private static XmlDocument BuildDocBook(WebsiteProject project, LicenseType license = LicenseType.Trial)
         {
             string dir = Path.Combine(Path.GetTempPath(), "twcontent" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             project.OutputPath = dir;
             project.Outputs.Clear();
             project.Outputs.Add(new DocBookOutput("DocBook", "reference"));
-            project.Build(new TechWriterLicense("", "", LicenseType.Trial, 0), false);
+            project.Build(new TechWriterLicense("", "", license, 0), false);
             XmlDocument doc = new XmlDocument();
             doc.Load(Path.Combine(dir, "reference.xml"));
             return doc;
@@ -29,6 +29,15 @@ namespace TechWriter.Tests
             string file = Path.GetTempFileName();
             File.WriteAllText(file, content);
             return file;
+        }
+
+        [Theory]
+        [InlineData(LicenseType.Trial, 1)]
+        [InlineData(LicenseType.Full, 0)]
+        public void TrialDocBookCarriesTheTrialSentence(LicenseType license, int count)
+        {
+            XmlDocument doc = BuildDocBook(ProjectFixture.Create(), license);
+            Assert.Equal(count, doc.SelectNodes("/*/*[local-name()='para' and .='This document was created with the trial version of TechWriter.']").Count);
         }
 
         [Fact]
@@ -50,11 +59,8 @@ namespace TechWriter.Tests
             project.Language = WriteLanguageFile("<LanguageText><Text id=\"PagesTopicTitle\">Seiten</LanguageText>");
             string path = Path.Combine(Path.GetTempPath(), "twlanguage" + Guid.NewGuid().ToString("N") + ".wbwriter");
             project.Save(path);
-            // The launcher takes an argument starting with / for a switch: the project goes relative to here.
-            Uri here = new Uri(Environment.CurrentDirectory + Path.DirectorySeparatorChar);
-            string relative = Uri.UnescapeDataString(here.MakeRelativeUri(new Uri(path)).ToString());
             string output;
-            int code = TestPaths.Run(Path.Combine(TestPaths.Bin, "TechWriterConsole.exe"), "\"" + relative + "\"", out output);
+            int code = CommandLineBuildTests.Build(TestPaths.Quoted(path), out output);
             Assert.Equal(4, code);
             Assert.Contains("custom language file could not be loaded", output);
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Jaltetor.TechWriter.Website;
@@ -37,11 +36,7 @@ namespace TechWriter.Tests
 
         public CrawlTests()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            mRoot = "http://127.0.0.1:" + port + "/";
+            mRoot = "http://127.0.0.1:" + TestPaths.FreePort() + "/";
             mListener.Prefixes.Add(mRoot);
             mListener.Start();
             new Thread(Serve) { IsBackground = true }.Start();

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Jaltetor.TechWriter;
 using Jaltetor.TechWriter.Common;
 using Jaltetor.TechWriter.Website;
 using Xunit;
+using static TechWriter.Tests.FormDriver;
 
 namespace TechWriter.Tests
 {
@@ -39,7 +39,8 @@ namespace TechWriter.Tests
             {
                 ListBox list = Get<ListBox>(dialog, "mItemList");
                 Assert.Equal(2, list.Items.Count);
-                DialogResult result = ShowDriven(dialog, () =>
+                DialogResult result = DialogResult.None;
+                Answer(() => result = dialog.ShowDialog(), f =>
                 {
                     Assert.False(Get<Button>(dialog, "mOkayButton").Enabled);
                     list.SelectedIndex = 1;
@@ -68,7 +69,8 @@ namespace TechWriter.Tests
             using (InsertImageDialog dialog = new InsertImageDialog(project))
             {
                 TreeView tree = Get<TreeView>(dialog, "mImageTree");
-                DialogResult result = ShowDriven(dialog, () =>
+                DialogResult result = DialogResult.None;
+                Answer(() => result = dialog.ShowDialog(), f =>
                 {
                     // A group is no image: OK stays off until an image is chosen.
                     tree.SelectedNode = tree.Nodes["Image Thumbnails"].Nodes["Example"];
@@ -105,38 +107,6 @@ namespace TechWriter.Tests
             Assert.False(worker.IsBusy);
             Assert.True(completed.Cancelled);
             Assert.Null(completed.Error);
-        }
-
-        // Shows the dialog modally and runs the action from its own message loop once it is up.
-        private static DialogResult ShowDriven(Form dialog, Action action)
-        {
-            Exception failure = null;
-            dialog.Shown += delegate
-            {
-                dialog.BeginInvoke((Action)(() =>
-                {
-                    try
-                    {
-                        action();
-                    }
-                    catch (Exception e)
-                    {
-                        failure = e;
-                        dialog.Close();
-                    }
-                }));
-            };
-            DialogResult result = dialog.ShowDialog();
-            if (failure != null)
-            {
-                throw failure;
-            }
-            return result;
-        }
-
-        private static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
     }
 }

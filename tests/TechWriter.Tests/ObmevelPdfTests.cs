@@ -1,10 +1,10 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using Obmevel.Report;
 using Xunit;
+using static TechWriter.Tests.TestPaths;
 
 namespace TechWriter.Tests
 {
@@ -115,29 +115,6 @@ namespace TechWriter.Tests
             report.Load(xml);
             report.Publish(pdf, FileFormat.PDF);
             return pdf;
-        }
-
-        private static string Tool(string name, string arguments)
-        {
-            int exit;
-            string output = Tool(name, arguments, out exit);
-            Assert.True(exit == 0, name + " " + arguments + ": " + output);
-            return output;
-        }
-
-        private static string Tool(string name, string arguments, out int exit)
-        {
-            ProcessStartInfo start = new ProcessStartInfo(name, arguments);
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.RedirectStandardError = true;
-            using (Process process = Process.Start(start))
-            {
-                string output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
-                process.WaitForExit();
-                exit = process.ExitCode;
-                return output;
-            }
         }
     }
 }

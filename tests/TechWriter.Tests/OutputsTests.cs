@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
@@ -10,6 +9,7 @@ using System.Xml;
 using Jaltetor.TechWriter.Common;
 using Jaltetor.TechWriter.Website;
 using Xunit;
+using static TechWriter.Tests.TestPaths;
 
 namespace TechWriter.Tests
 {
@@ -51,8 +51,9 @@ namespace TechWriter.Tests
             project.Save(path);
             project.Close();
             string log;
-            int code = CommandLineBuildTests.Build(CommandLineBuildTests.Quoted(path), out log);
+            int code = CommandLineBuildTests.Build(Quoted(path), out log);
             Assert.True(code == 0, log);
+            Assert.Contains("TechWriter build successfully completed", log);
             return dir;
         }
 
@@ -98,14 +99,6 @@ namespace TechWriter.Tests
         {
             string pdf = Path.Combine(dir, "site.pdf");
             return raw ? File.ReadAllText(pdf, Encoding.GetEncoding(28591)) : Tool("pdftotext", "-layout \"" + pdf + "\" -");
-        }
-
-        private static string Tool(string exe, string arguments)
-        {
-            using (Process tool = Process.Start(new ProcessStartInfo(exe, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
-            {
-                return tool.StandardOutput.ReadToEnd();
-            }
         }
 
         // The XPS package's parts whose names end with the suffix, as one text; count gives their number.

@@ -1,16 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Jaltetor.TechWriter;
 using Jaltetor.TechWriter.Common;
+using Jaltetor.TechWriter.Website;
 using Xunit;
+using static TechWriter.Tests.FormDriver;
 
 namespace TechWriter.Tests
 {
@@ -26,10 +26,7 @@ namespace TechWriter.Tests
         public ServicesTests()
         {
             Directory.CreateDirectory(mData);
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = TestPaths.FreePort();
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(TestPaths.Bin, "TechWriterServices.exe") + "\" " + port + " \"" + mData + "\"");
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
@@ -83,22 +80,21 @@ namespace TechWriter.Tests
         }
 
         [Fact]
-        public void WorkerFailureReachesCrashReportAndIsSent()
+        public void BuildFailureReachesCrashReportAndIsSent()
         {
-            // The worker's failure comes back on the UI thread as a BackgroundException for the start's handler.
-            TargetInvocationException thrown = Assert.Throws<TargetInvocationException>(() => Call(mForm, "mWorker_RunWorkerCompleted",
-                null, new RunWorkerCompletedEventArgs(null, new InvalidDataException("Worker failed"), false)));
-            Assert.IsType<BackgroundException>(thrown.InnerException);
-            MethodInfo handler = typeof(MainForm).Assembly.GetType("Jaltetor.TechWriter.Program").GetMethod("ReportException", BindingFlags.NonPublic | BindingFlags.Static);
+            // A folder in the place of the PDF file: the build's worker fails with an access error.
+            string project = ProjectFixture.Save(false);
+            Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(project), "sample.pdf"));
+            typeof(MainForm).GetField("mProject", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mForm, WebsiteProject.Open(project));
+            // The worker's completion comes back to this thread, as under Application.Run, not to xunit's context.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 
-            List<string> shown = Answer(() => handler.Invoke(null, new object[] { thrown.InnerException }),
-                f => f.DialogResult = DialogResult.Yes, f => f.DialogResult = DialogResult.OK);
-            Assert.Contains("Worker failed", shown[0]);
+            List<string> shown = Answer(() => Call(mForm, "BuildOne", "PDF"), f => f.DialogResult = DialogResult.Yes, f => f.DialogResult = DialogResult.OK);
+            Assert.Contains("TechWriter Error", shown[0]);
             Assert.Contains("Report received", shown[1]);
             string report = File.ReadAllText(Path.Combine(mData, "crashreports.txt"));
             Assert.Contains("<SendProductCode>TW09WBE</SendProductCode>", report);
-            Assert.Contains("<SendMessage>Worker failed</SendMessage>", report);
-            Assert.Contains("<SendExceptionCategory>System.IO.InvalidDataException</SendExceptionCategory>", report);
+            Assert.Contains("<SendExceptionCategory>System.UnauthorizedAccessException</SendExceptionCategory>", report);
         }
 
         [Fact]
@@ -125,59 +121,9 @@ namespace TechWriter.Tests
             }
         }
 
-        private static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static void Call(object owner, string method, params object[] args)
         {
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args.Length == 0 ? null : args);
-        }
-
-        // Runs call while a timer answers the modal dialogs it shows, newest first, in turn; returns what each showed.
-        private static List<string> Answer(Action call, params Action<Form>[] answers)
-        {
-            List<string> shown = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += delegate
-            {
-                ArrayList forms = new ArrayList(Application.OpenForms);
-                for (int i = forms.Count - 1; i >= 0; i--)
-                {
-                    Form form = (Form)forms[i];
-                    if (form.Modal && form.Visible && shown.Count < answers.Length)
-                    {
-                        shown.Add(Text(form));
-                        answers[shown.Count - 1](form);
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                call();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            Assert.Equal(answers.Length, shown.Count);
-            return shown;
-        }
-
-        // A control's text with its children's; Mono's MessageBox keeps its message in a field.
-        private static string Text(Control control)
-        {
-            FieldInfo message = control.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            string text = control.Text + "\n" + (message == null ? "" : message.GetValue(control));
-            foreach (Control child in control.Controls)
-            {
-                text += "\n" + Text(child);
-            }
-            return text;
         }
     }
 }

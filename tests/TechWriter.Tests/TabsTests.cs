@@ -1,12 +1,11 @@
 using System;
-using System.Collections;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Jaltetor.TechWriter;
 using Jaltetor.TechWriter.Common;
 using Jaltetor.TechWriter.Website;
 using Xunit;
+using static TechWriter.Tests.FormDriver;
 
 namespace TechWriter.Tests
 {
@@ -33,13 +32,13 @@ namespace TechWriter.Tests
                 tab.Bind(project);
                 Assert.Same(site, tab.GetSelectedSource());
 
-                Drive(() => Click(tab, "mAddButton"), f => f is AddFilterDialog ? (Action)(() =>
+                Answer(() => Click(tab, "mAddButton"), f =>
                 {
                     Get<ComboBox>(f, "mItemType").SelectedItem = WebsiteSource.PageItems;
                     Get<TextBox>(f, "mPattern").Text = "about*";
                     Get<RadioButton>(f, "mFilterTypeExclude").Checked = true;
                     Click(f, "mOkayButton");
-                }) : null);
+                });
 
                 Filter filter = Assert.Single(site.Filters);
                 Assert.Equal(FilterType.Exclude, filter.FilterType);
@@ -62,7 +61,7 @@ namespace TechWriter.Tests
             using (Form form = Host(tab))
             {
                 tab.Bind(project);
-                Drive(() => Click(tab, "mAddButton"), f => f is OutputWizard ? (Action)(() => Click(f, "mFinishButton")) : null);
+                Answer(() => Click(tab, "mAddButton"), f => Click(f, "mFinishButton"));
 
                 Assert.Single(project.Outputs);
                 Assert.True(project.IsDirty);
@@ -112,20 +111,20 @@ namespace TechWriter.Tests
             OutputWizard wizard = new OutputWizard(project);
             TextBox name = Get<TextBox>(wizard.Pages[0], "mName");
             bool refused = false;
-            Drive(() => wizard.ShowDialog(), f => f == wizard ? (Action)(() =>
+            Answer(() => wizard.ShowDialog(), f =>
             {
                 name.Text = "Taken";
                 Click(wizard, "mFinishButton");
-            }) : null, f => f.GetType().Name.Contains("MessageBox") ? (Action)(() =>
+            }, f =>
             {
                 // The duplicate name is refused with a message while the wizard stays open.
-                refused = wizard.Visible;
+                refused = f != wizard && wizard.Visible;
                 f.Close();
-            }) : null, f => f == wizard ? (Action)(() =>
+            }, f =>
             {
                 name.Text = "Mine";
                 Click(wizard, "mFinishButton");
-            }) : null);
+            });
 
             Assert.True(refused);
             Assert.Equal(DialogResult.OK, wizard.DialogResult);
@@ -164,53 +163,9 @@ namespace TechWriter.Tests
             return form;
         }
 
-        private static T Get<T>(object owner, string field)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo info = type.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (info != null) return (T)info.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, field);
-        }
-
         private static void Click(object owner, string button)
         {
             Get<Button>(owner, button).PerformClick();
-        }
-
-        // Runs start, which opens a modal dialog, and meanwhile offers the visible open forms to the steps in turn;
-        // a step gives the action to take on the form it waits for, or null.
-        private static void Drive(Action start, params Func<Form, Action>[] steps)
-        {
-            int next = 0;
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form form in new ArrayList(Application.OpenForms))
-                {
-                    Action act = next < steps.Length && form.Visible ? steps[next](form) : null;
-                    if (act != null)
-                    {
-                        // Run from the form's message loop, not inside Tick: an action that opens a modal form
-                        // would otherwise stop the timer until that form closes.
-                        next++;
-                        form.BeginInvoke(act);
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                start();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            Assert.Equal(steps.Length, next);
         }
     }
 }

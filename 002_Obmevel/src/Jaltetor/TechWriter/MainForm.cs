@@ -1228,7 +1228,9 @@ namespace Jaltetor.TechWriter {
 
         private void mWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             if (e.Error != null) {
-                throw new BackgroundException(e.Error);
+                // Mono's WinForms drops an exception thrown here (it runs this handler through BeginInvoke),
+                // so the failure goes to the program's error report directly.
+                Program.ReportException(new BackgroundException(e.Error));
             }
         }
 

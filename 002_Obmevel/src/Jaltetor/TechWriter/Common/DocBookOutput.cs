@@ -1,6 +1,6 @@
 /*
- * Publishes the DocBook 5 document the build produces as it is, with the images it refers to
- * copied beside it, so that its fileref values resolve.
+ * Publishes the DocBook 5 document the build produces as it is (a trial or beta licence adds the
+ * trial sentence), with the images it refers to copied beside it, so that its fileref values resolve.
  */
 using System;
 using System.Collections.Generic;
@@ -63,10 +63,18 @@ namespace Jaltetor.TechWriter.Common
 
 			try
 			{
-				File.Copy( input, Path.Combine( OutputFolder, FileName ), true );
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
+				doc.PreserveWhitespace = true;
 				doc.Load( input );
+				if( license.LicenseType == LicenseType.Trial || license.LicenseType == LicenseType.Beta )
+				{
+					// The trial sentence of the other outputs, as the article's first para (after its info).
+					XmlElement para = doc.CreateElement( "para", DocBookFragment.DocBookNamespace );
+					para.InnerText = "This document was created with the trial version of TechWriter.";
+					doc.DocumentElement.InsertAfter( para, doc.DocumentElement.SelectSingleNode( "*[local-name() = 'info']" ) );
+				}
+				doc.Save( Path.Combine( OutputFolder, FileName ) );
 				foreach( XmlNode fileref in doc.SelectNodes( "//*[local-name() = 'imagedata']/@fileref" ) )
 				{
 					File.Copy( Path.Combine( imageFolder, fileref.Value ), Path.Combine( OutputFolder, fileref.Value ), true );

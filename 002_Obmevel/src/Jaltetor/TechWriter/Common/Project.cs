@@ -348,6 +348,7 @@ namespace Jaltetor.TechWriter.Common {
                     //Document Summary
 
                     DocBookFragment description = Annotation.GetXml( annotations, titleAnnotation, Description );
+                    textWriter.WriteElementString( "title", referenceText );
                     if( description != null ) {
                         textWriter.WriteStartElement( "section" );//<!-- section 0 -->
                         textWriter.WriteAttributeString( "role", "inline" );

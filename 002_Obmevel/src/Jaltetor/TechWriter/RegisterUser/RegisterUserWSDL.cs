@@ -61,7 +61,7 @@ namespace Jaltetor.TechWriter.RegisterUser {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schema.jaltetor.com/user/register/Register", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute("RegisterResponse", Namespace="http://schema.jaltetor.com/user/register")]
+        [return: System.Xml.Serialization.XmlElementAttribute("SendResponse", Namespace="http://schema.jaltetor.com/user/register")]
         public RegisterResponseType Register([System.Xml.Serialization.XmlElementAttribute(Namespace="http://schema.jaltetor.com/user/register")] RegisterRequestType RegisterRequest) {
             object[] results = this.Invoke("Register", new object[] {
                         RegisterRequest});

@@ -361,11 +361,12 @@ namespace Jaltetor.TechWriter.Website
 		/// <param name="e">Event parameters</param>
 		private void mWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
-			// Errors from DoWork other than a DataException are rethrown here, wrapped in a
-			// BackgroundException.
+			// Errors from DoWork other than a DataException are reported here, wrapped in a
+			// BackgroundException. Mono's WinForms drops an exception thrown from this handler (it
+			// runs it through BeginInvoke), so the failure goes to the program's error report directly.
 			if (e.Error != null)
 			{
-				throw new BackgroundException(e.Error);
+				Program.ReportException(new BackgroundException(e.Error));
 			}
 		}
 
