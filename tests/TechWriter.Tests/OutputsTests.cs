@@ -37,7 +37,8 @@ namespace TechWriter.Tests
             }
             project.Sources[0].Annotations.Add(Annotate("Pages", "b.html", "<para>Page <emphasis role=\"strong\">bold</emphasis> text, see <link linkend=\"Pages.Test#c.html\">page C</link>.</para>" +
                 "<itemizedlist><listitem><para>First item</para></listitem><listitem><para>Second item</para></listitem></itemizedlist>" +
-                "<informaltable><thead><tr><th>Key</th><th>Value</th></tr></thead><tbody><tr><td>Cell one</td><td>Cell two</td></tr></tbody></informaltable>"));
+                "<informaltable><thead><tr><th>Key</th><th>Value</th></tr></thead><tbody><tr><td>Cell one</td><td>Cell two</td></tr></tbody></informaltable>" +
+                "<informaltable><tbody><tr><td>Plain cell</td></tr></tbody></informaltable>"));
             string logo = project.ImageCache.GetImageFile(project.ImageCache.PutImage(new Bitmap(60, 40), "logo.png", "Imported Images", ".png")).Id;
             project.Annotations.Add(Annotate("Sources", "", "<para>Documentation of the test site.</para>" +
                 "<mediaobject><imageobject><imagedata fileref=\"" + logo + "\"/></imageobject></mediaobject>"));
@@ -179,7 +180,7 @@ namespace TechWriter.Tests
             string rtf = Rtf(mBuild.Default);
             string heading = Regex.Match(rtf, @"\\style\\s(\d+) [^;]*Heading 4;").Groups[1].Value;
             Assert.Matches(@"\\s" + heading + @"\\[^ ]* b\.html Page", rtf);
-            foreach (string part in new[] { " bold", "HYPERLINK PG-Test-c.html", "First item", "Cell one\\cell", "\\row", "Documentation of the test site.", "This document was created with the trial version of TechWriter." })
+            foreach (string part in new[] { " bold", "HYPERLINK PG-Test-c.html", "First item", "Cell one\\cell", "Plain cell\\cell", "\\row", "Documentation of the test site.", "This document was created with the trial version of TechWriter." })
             {
                 Assert.Contains(part, rtf);
             }

@@ -154,6 +154,19 @@ namespace TechWriter.Tests
             wizard.Close();
         }
 
+        [Fact]
+        public void InsertMenuShowsOnAnnotationsTab()
+        {
+            using (MainForm form = new MainForm())
+            {
+                Get<Form>(form, "mSplash").Close();
+                form.UpdateUI();
+                Get<TabControl>(form, "mMainTabs").SelectedTab = Get<TabPage>(form, "mAnnotatePage");
+                form.UpdateUI();
+                Assert.True(Get<ToolStripMenuItem>(form, "mInsertMenu").Available);
+            }
+        }
+
         private static Form Host(Control control)
         {
             Form form = new Form();

@@ -7,6 +7,7 @@ using Jaltetor.TechWriter.Common;
 using Jaltetor.TechWriter.Website;
 using Jaltetor.TechWriter.XmlEditor;
 using Xunit;
+using static TechWriter.Tests.FormDriver;
 
 namespace TechWriter.Tests
 {
@@ -28,6 +29,12 @@ namespace TechWriter.Tests
                     Message press = Message.Create(Handle, 0x102, (IntPtr)(c == '\n' ? '\r' : c), IntPtr.Zero);
                     WndProc(ref press);
                 }
+            }
+
+            public void Press(Keys keys)
+            {
+                Message down = Message.Create(Handle, 0x100, (IntPtr)(int)(keys & Keys.KeyCode), IntPtr.Zero);
+                ProcessCmdKey(ref down, keys);
             }
 
             public void Pick(string text, int length = -1)
@@ -135,6 +142,38 @@ namespace TechWriter.Tests
             template.Bind(page, "Pages", null);
             editor.ImportXml(template.Xml, null);
             Assert.DoesNotContain("Old text", editor.Text);
+        }
+
+        [Fact]
+        public void SpaceBetweenTwoFormattedWordsStays()
+        {
+            Editor e = new Editor();
+            e.ImportXml("<article xmlns='http://docbook.org/ns/docbook' xmlns:a='http://www.w3.org/1999/xlink'><title>T</title><section a:role='" + Edit
+                + "' a:href='property:Description' a:type='default'><para>Order <emphasis role='strong'>soon</emphasis> <emphasis>please</emphasis></para></section></article>", null);
+            Assert.Contains("\nOrder soon please", e.Text);
+            Assert.Contains("soon</emphasis> <emphasis>please", e.ExportXml(null));
+        }
+
+        [Fact]
+        public void CtrlFSelectsTheNextMatchOfTheTextAskedFor()
+        {
+            Editor e = new Editor();
+            e.ImportXml("<article xmlns='http://docbook.org/ns/docbook' xmlns:a='http://www.w3.org/1999/xlink'><title>T</title>"
+                + "<section a:role='" + Edit + "' a:href='property:Description' a:type='default'/></article>", null);
+            e.Type("one two one");
+            e.Pick("two");
+            // Asks for "ONE" in the find dialog.
+            Action<Form> find = f =>
+            {
+                f.Controls[0].Text = "ONE";
+                ((Button)f.AcceptButton).PerformClick();
+            };
+            Answer(() => e.Press(Keys.Control | Keys.F), find);
+            int next = e.SelectionStart;
+            Answer(() => e.Press(Keys.Control | Keys.F), find);
+            Assert.Equal(e.Text.LastIndexOf("one"), next);
+            Assert.Equal(e.Text.IndexOf("one"), e.SelectionStart);
+            Assert.Equal("one", e.SelectedText);
         }
 
         [Fact]

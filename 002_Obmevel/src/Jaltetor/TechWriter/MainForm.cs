@@ -900,6 +900,7 @@ namespace Jaltetor.TechWriter {
                 mPasteItem.Enabled = true;                
                 mDeleteItem.Enabled = true;
                 mFormatMenu.Visible = true;
+                mInsertMenu.Visible = true;
                 mTableMenu.Visible = true;
 
                 kill = false;

@@ -152,8 +152,10 @@ namespace Jaltetor.TechWriter.Common
       XmlNodeList headCells = tableNode.SelectNodes("d:thead/d:tr/d:th", mNsMgr);
       XmlNodeList bodyRows = tableNode.SelectNodes("d:tbody/d:tr", mNsMgr);
 
-      Table table = new Table(headCells.Count, bodyRows.Count + 1);
-      table.LastHeaderRow = 0;
+      // A table without a heading row (no thead) takes its columns from its first row.
+      int head = headCells.Count > 0 ? 1 : 0;
+      Table table = new Table(head > 0 ? headCells.Count : bodyRows[0].SelectNodes("d:td", mNsMgr).Count, bodyRows.Count + head);
+      table.LastHeaderRow = head - 1;
 
       // Render table head
       {

@@ -162,6 +162,8 @@ namespace Jaltetor.TechWriter.XmlEditor
         {
             mDocument = new XmlDocument();
             mDocument.XmlResolver = null;
+            // Keeps the text nodes of spaces alone, such as the space between two emphasised words.
+            mDocument.PreserveWhitespace = true;
             mDocument.LoadXml(templateXml);
             mImageCache = imageCache;
             mReset = false;
@@ -892,6 +894,9 @@ namespace Jaltetor.TechWriter.XmlEditor
                     if (InsertLinkEvent != null)
                         InsertLinkEvent(this, EventArgs.Empty);
                     return true;
+                case Keys.Control | Keys.F:
+                    Find();
+                    return true;
                 case Keys.Control | Keys.S:
                     if (SaveFileEvent != null)
                         SaveFileEvent(this, EventArgs.Empty);
@@ -1392,34 +1397,61 @@ namespace Jaltetor.TechWriter.XmlEditor
             Span table = IsInsideTable() ? TableAt() : null;
             if (table == null)
                 return;
+            CheckBox header = new CheckBox();
+            header.Text = "First row is a heading row";
+            header.Checked = table.Header;
+            if (Ask("Table Properties", header, "OK"))
+            {
+                table.Header = header.Checked;
+                RegionAt(table.Start, table.Start).Dirty = true;
+                StyleHeader(table);
+            }
+        }
+
+        /// <summary>
+        /// Asks for a text and selects its next match after the selection, from the start again
+        /// when there is none after it.
+        /// </summary>
+        public void Find()
+        {
+            TextBox what = new TextBox();
+            if (!Ask("Find", what, "Find Next") || what.Text.Length == 0)
+                return;
+            int at = mText.IndexOf(what.Text, SelectionStart + SelectedLength, StringComparison.CurrentCultureIgnoreCase);
+            if (at < 0)
+                at = mText.IndexOf(what.Text, StringComparison.CurrentCultureIgnoreCase);
+            if (at >= 0)
+            {
+                Select(at, what.Text.Length);
+                ScrollToCaret();
+            }
+        }
+
+        /// <summary>
+        /// Shows a small dialog with the field above its OK and Cancel buttons; true when OK closed it.
+        /// </summary>
+        private bool Ask(string title, Control field, string okText)
+        {
             using (Form dialog = new Form())
             {
-                CheckBox header = new CheckBox();
-                header.Text = "First row is a heading row";
-                header.Checked = table.Header;
-                header.SetBounds(12, 12, 260, 24);
+                field.SetBounds(12, 12, 260, 24);
                 Button ok = new Button();
-                ok.Text = "OK";
+                ok.Text = okText;
                 ok.DialogResult = DialogResult.OK;
                 ok.SetBounds(116, 48, 75, 23);
                 Button cancel = new Button();
                 cancel.Text = "Cancel";
                 cancel.DialogResult = DialogResult.Cancel;
                 cancel.SetBounds(197, 48, 75, 23);
-                dialog.Controls.AddRange(new Control[] { header, ok, cancel });
-                dialog.Text = "Table Properties";
+                dialog.Controls.AddRange(new Control[] { field, ok, cancel });
+                dialog.Text = title;
                 dialog.ClientSize = new Size(284, 83);
                 dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
                 dialog.MinimizeBox = dialog.MaximizeBox = dialog.ShowInTaskbar = false;
                 dialog.StartPosition = FormStartPosition.CenterParent;
                 dialog.AcceptButton = ok;
                 dialog.CancelButton = cancel;
-                if (dialog.ShowDialog(this) == DialogResult.OK)
-                {
-                    table.Header = header.Checked;
-                    RegionAt(table.Start, table.Start).Dirty = true;
-                    StyleHeader(table);
-                }
+                return dialog.ShowDialog(this) == DialogResult.OK;
             }
         }
 
