@@ -86,10 +86,20 @@ namespace TechWriter.Tests
             string project = ProjectFixture.Save(false);
             Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(project), "sample.pdf"));
             typeof(MainForm).GetField("mProject", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mForm, WebsiteProject.Open(project));
-            // The worker's completion comes back to this thread, as under Application.Run, not to xunit's context.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-
-            List<string> shown = Answer(() => Call(mForm, "BuildOne", "PDF"), f => f.DialogResult = DialogResult.Yes, f => f.DialogResult = DialogResult.OK);
+            // The worker's completion must come back to this thread, as under Application.Run. Mono's WinForms puts its
+            // own context on the thread at each new control, and that one posts to the thread that made the first
+            // control (an earlier test's, which no longer pumps), so it is kept off for this call.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
+            List<string> shown;
+            try
+            {
+                shown = Answer(() => Call(mForm, "BuildOne", "PDF"), f => f.DialogResult = DialogResult.Yes, f => f.DialogResult = DialogResult.OK);
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+            }
             Assert.Contains("TechWriter Error", shown[0]);
             Assert.Contains("Report received", shown[1]);
             string report = File.ReadAllText(Path.Combine(mData, "crashreports.txt"));
@@ -118,6 +128,22 @@ namespace TechWriter.Tests
             {
                 mServer.Kill();
                 mServer.WaitForExit();
+            }
+        }
+
+        // Posts to the message loop of the thread that made it.
+        private sealed class ThisThreadContext : SynchronizationContext
+        {
+            private readonly Control mControl = new Control();
+
+            public ThisThreadContext()
+            {
+                mControl.CreateControl();
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                mControl.BeginInvoke(d, state);
             }
         }
 
