@@ -45,6 +45,15 @@ namespace TechWriter.Tests
             }
         }
 
+        // An editor holding one empty editable section.
+        private static Editor EmptyEditor()
+        {
+            Editor e = new Editor();
+            e.ImportXml("<article xmlns='http://docbook.org/ns/docbook' xmlns:a='http://www.w3.org/1999/xlink'><title>T</title>"
+                + "<section a:role='" + Edit + "' a:href='property:Description' a:type='default'/></article>", null);
+            return e;
+        }
+
         private static XmlNamespaceManager Names(XmlDocument doc)
         {
             XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
@@ -157,9 +166,7 @@ namespace TechWriter.Tests
         [Fact]
         public void CtrlFSelectsTheNextMatchOfTheTextAskedFor()
         {
-            Editor e = new Editor();
-            e.ImportXml("<article xmlns='http://docbook.org/ns/docbook' xmlns:a='http://www.w3.org/1999/xlink'><title>T</title>"
-                + "<section a:role='" + Edit + "' a:href='property:Description' a:type='default'/></article>", null);
+            Editor e = EmptyEditor();
             e.Type("one two one");
             e.Pick("two");
             // Asks for "ONE" in the find dialog.
@@ -179,9 +186,7 @@ namespace TechWriter.Tests
         [Fact]
         public void FormattingCommandsWriteDocBook()
         {
-            Editor e = new Editor();
-            e.ImportXml("<article xmlns='http://docbook.org/ns/docbook' xmlns:a='http://www.w3.org/1999/xlink'><title>T</title>"
-                + "<section a:role='" + Edit + "' a:href='property:Description' a:type='default'/></article>", null);
+            Editor e = EmptyEditor();
             e.Type("bold italic plain\none\ntwo\nlink\n");
             e.Pick("bold");
             e.SetSelectionBold();
