@@ -35,11 +35,12 @@ namespace TechWriter.Tests
             {
                 project.Sources.Add(site.Crawl(s => s.PageCrawlDepth = 3, project));
             }
-            project.Sources[0].Annotations.Add(Annotate("Pages", "b.html", "<para>Page <emphasis role=\"strong\">bold</emphasis> text, see <link linkend=\"Pages.Test#c.html\">page C</link>.</para>" +
+            string logo = project.ImageCache.GetImageFile(project.ImageCache.PutImage(new Bitmap(60, 40), "logo.png", "Imported Images", ".png")).Id;
+            project.Sources[0].Annotations.Add(Annotate("Pages", "b.html", "<para>Page <emphasis role=\"strong\">bold</emphasis> text, see <link linkend=\"Pages.Test#c.html\">page C</link>. " +
+                "<mediaobject><imageobject><imagedata fileref=\"" + logo + "\"/></imageobject></mediaobject></para>" +
                 "<itemizedlist><listitem><para>First item</para></listitem><listitem><para>Second item</para></listitem></itemizedlist>" +
                 "<informaltable><thead><tr><th>Key</th><th>Value</th></tr></thead><tbody><tr><td>Cell one</td><td>Cell two</td></tr></tbody></informaltable>" +
                 "<informaltable><tbody><tr><td>Plain cell</td></tr></tbody></informaltable>"));
-            string logo = project.ImageCache.GetImageFile(project.ImageCache.PutImage(new Bitmap(60, 40), "logo.png", "Imported Images", ".png")).Id;
             project.Annotations.Add(Annotate("Sources", "", "<para>Documentation of the test site.</para>" +
                 "<mediaobject><imageobject><imagedata fileref=\"" + logo + "\"/></imageobject></mediaobject>"));
             project.OmitDocumentSummary = project.MarkMissingDescriptions = flip;
@@ -170,8 +171,7 @@ namespace TechWriter.Tests
                 Assert.Contains("UnicodeString=\"" + part + "\"", pages);
             }
             Assert.Contains("Description=\"b.html Page\"", Xps(mBuild.Default, ".struct", out count));
-            Xps(mBuild.Default, ".png", out count);
-            Assert.Equal(DocBook(mBuild.Default, "//*[local-name()='mediaobject']").Count, count);
+            Assert.Equal(DocBook(mBuild.Default, "//*[local-name()='mediaobject']").Count, Regex.Matches(pages, "ImageSource=").Count);
         }
 
         [Fact]

@@ -37,6 +37,12 @@ namespace TechWriter.Tests
                 ProcessCmdKey(ref down, keys);
             }
 
+            // A key sent with SendKeys: under Mono it reaches OnKeyDown only.
+            public void Send(Keys keys)
+            {
+                OnKeyDown(new KeyEventArgs(keys));
+            }
+
             public void Pick(string text, int length = -1)
             {
                 int at = Text.IndexOf(text);
@@ -177,7 +183,7 @@ namespace TechWriter.Tests
             };
             Answer(() => e.Press(Keys.Control | Keys.F), find);
             int next = e.SelectionStart;
-            Answer(() => e.Press(Keys.Control | Keys.F), find);
+            Answer(() => e.Send(Keys.Control | Keys.F), find);
             Assert.Equal(e.Text.LastIndexOf("one"), next);
             Assert.Equal(e.Text.IndexOf("one"), e.SelectionStart);
             Assert.Equal("one", e.SelectedText);

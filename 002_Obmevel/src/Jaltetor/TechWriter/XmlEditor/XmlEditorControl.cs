@@ -960,6 +960,17 @@ namespace Jaltetor.TechWriter.XmlEditor
                 KeepSelection(delegate { Renumber(region); });
         }
 
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            // Keys sent with SendKeys (Edit → Find) reach OnKeyDown under Mono without passing ProcessCmdKey.
+            if (e.KeyData == (Keys.Control | Keys.F))
+            {
+                e.Handled = true;
+                Find();
+            }
+            base.OnKeyDown(e);
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             // The character of a key handled already, and typing outside the regions, change nothing.
@@ -1451,7 +1462,13 @@ namespace Jaltetor.TechWriter.XmlEditor
                 dialog.StartPosition = FormStartPosition.CenterParent;
                 dialog.AcceptButton = ok;
                 dialog.CancelButton = cancel;
-                return dialog.ShowDialog(this) == DialogResult.OK;
+                bool answered = dialog.ShowDialog(this) == DialogResult.OK;
+                // Mono gives the focus back to the nearest container, not the editor in it, when the window manager
+                // activates the form again after a modal dialog; as the form's active control the editor gets it.
+                Form form = FindForm();
+                if (form != null)
+                    form.ActiveControl = this;
+                return answered;
             }
         }
 

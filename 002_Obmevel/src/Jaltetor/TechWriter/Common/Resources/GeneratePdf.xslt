@@ -131,6 +131,7 @@
 
   <xsl:template match="d:para|d:term">
     <Text Style="body" Width="100%" Spacings="0, 0, 0, 6"><xsl:apply-templates mode="inline"/></Text>
+    <xsl:apply-templates select="d:mediaobject"/>
   </xsl:template>
 
   <xsl:template match="d:programlisting">
