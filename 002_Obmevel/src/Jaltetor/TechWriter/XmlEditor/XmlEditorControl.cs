@@ -964,10 +964,7 @@ namespace Jaltetor.TechWriter.XmlEditor
         {
             // Keys sent with SendKeys (Edit → Find) reach OnKeyDown under Mono without passing ProcessCmdKey.
             if (e.KeyData == (Keys.Control | Keys.F))
-            {
-                e.Handled = true;
-                Find();
-            }
+                e.Handled = HandleKey(e.KeyData);
             base.OnKeyDown(e);
         }
 
