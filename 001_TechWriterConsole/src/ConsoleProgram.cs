@@ -27,6 +27,11 @@ namespace TechWriterConsole
                 }
 
                 string ext = Path.GetExtension(s);
+                if (ext.Length < 3)
+                {
+                    Console.Error.WriteLine("TechWriter project type not recognized.");
+                    Environment.Exit(2);
+                }
                 string prefix = ext.Substring(1, 2).ToUpper();
                 string project = string.Format("TechWriter2009{0}E.exe", prefix);
 

@@ -6,13 +6,15 @@ namespace TechWriter.Tests
 {
     public class ConsoleLauncherTests
     {
-        [Fact]
-        public void NoProjectArgumentExitsTwo()
+        [Theory]
+        [InlineData("/nothing", "TechWriter project not specified.")]
+        [InlineData("site", "TechWriter project type not recognized.")]
+        public void NoUsableProjectArgumentExitsTwo(string arguments, string message)
         {
             string output;
-            int code = TestPaths.Run(Path.Combine(TestPaths.Bin, "TechWriterConsole.exe"), "/nothing", out output);
+            int code = TestPaths.Run(Path.Combine(TestPaths.Bin, "TechWriterConsole.exe"), arguments, out output);
             Assert.Equal(2, code);
-            Assert.Contains("TechWriter project not specified.", output);
+            Assert.Contains(message, output);
         }
 
         [Fact]
