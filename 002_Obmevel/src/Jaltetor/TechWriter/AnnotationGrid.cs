@@ -275,21 +275,22 @@ namespace Jaltetor.TechWriter
                     if (items.Count > 0)
                     {
                         // Create a new instance of the dialog bound to the grid item.
-                        RemapAnnotationDialog dlg = new RemapAnnotationDialog(item);
-
-                        // Show the dialog and check for a positive result.
-                        DialogResult result = dlg.ShowDialog();
-                        if (result == DialogResult.OK)
+                        using (RemapAnnotationDialog dlg = new RemapAnnotationDialog(item))
                         {
-                            // Remap the grid item to the selection the user made.
-                            // Check that the remap was successful.
-                            if (item.RemapTo(dlg.CorrectItem))
+                            // Show the dialog and check for a positive result.
+                            DialogResult result = dlg.ShowDialog();
+                            if (result == DialogResult.OK)
                             {
-                                // Remove the selected row from the grid.
-                                mGrid.Rows.Remove(row);
+                                // Remap the grid item to the selection the user made.
+                                // Check that the remap was successful.
+                                if (item.RemapTo(dlg.CorrectItem))
+                                {
+                                    // Remove the selected row from the grid.
+                                    mGrid.Rows.Remove(row);
 
-                                // Update the project file.
-                                UpdateProject();
+                                    // Update the project file.
+                                    UpdateProject();
+                                }
                             }
                         }
                     }
