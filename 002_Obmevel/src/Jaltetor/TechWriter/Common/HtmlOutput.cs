@@ -123,7 +123,7 @@ namespace Jaltetor.TechWriter.Common
 			// The template serves as a Match.Result pattern, so references such as ${tw_title} or
 			// ${tw_body} in it are filled from each page's text. Singleline lets .* span lines,
 			// and the greedy tw_toc and tw_body groups run to the last </toc> and </body>.
-			Regex replacer = new Regex("<files>(?<tw_files>.*)</files><toc>(?<tw_toc>.*)</toc>(.*?)<html>(.*?)<head>(.*?)<title>(?<tw_title>.*)</title>(.*?)</head>(.*?)<body[^>]*>(?<tw_body>.*)</body>.*?</html>", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline );
+			Regex replacer = new Regex("(?:<files>(?<tw_files>.*)</files><toc>(?<tw_toc>.*)</toc>)?(.*?)<html>(.*?)<head>(.*?)<title>(?<tw_title>.*)</title>(.*?)</head>(.*?)<body[^>]*>(?<tw_body>.*)</body>.*?</html>", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline );
 			// Called outside the try block, so a failure here is not rewrapped into the
 			// ApplicationException below.
 			string[] images = Directory.GetFiles( imageFolder );
