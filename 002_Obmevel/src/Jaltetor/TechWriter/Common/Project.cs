@@ -281,7 +281,7 @@ namespace Jaltetor.TechWriter.Common {
                     }
                     catch( IOException ) {
                     }
-                    catch( AccessViolationException ) {
+                    catch( UnauthorizedAccessException ) {
                     }
                 }
             }
@@ -475,6 +475,7 @@ namespace Jaltetor.TechWriter.Common {
                 nodes = doc.SelectNodes( "//*[local-name() = 'link']" );
                 foreach( XmlNode xmlNode in nodes ) {
                     XmlNode attribute = xmlNode.Attributes.GetNamedItem( "linkend" );
+                    if( attribute == null ) continue;
                     string val = attribute.Value;
                     int dotIndex = val.IndexOf( '.' );
                     if( dotIndex != -1 && val.Substring( dotIndex + 1 ) == oldName ) {
