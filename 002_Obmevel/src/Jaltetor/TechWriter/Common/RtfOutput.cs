@@ -583,7 +583,7 @@ namespace Jaltetor.TechWriter.Common
       }
       if (header != null)
       {
-        Paragraph para = new Paragraph(header, mHeadingStyles[depth]);
+        Paragraph para = new Paragraph(header, mHeadingStyles[Math.Min(depth, mHeadingStyles.Length - 1)]);
         if (topic.Attributes["id", "http://www.w3.org/XML/1998/namespace"] != null)
         {
           Anchor anchor = new Anchor();
@@ -641,6 +641,7 @@ namespace Jaltetor.TechWriter.Common
         throw new ApplicationException("The output file name contains invalid characters.");
 
       string tempFolder = null;
+      FileStream outStream = null;
 
       mTextMap = textMap;
 
@@ -661,7 +662,8 @@ namespace Jaltetor.TechWriter.Common
 
         // Load the RTF document.
         Document doc = new Document();
-        RtfWriter2 writer = RtfWriter2.GetInstance(doc, new FileStream(this.OutputFolder + "\\" + this.FileName, FileMode.Create, FileAccess.Write));
+        outStream = new FileStream(this.OutputFolder + "\\" + this.FileName, FileMode.Create, FileAccess.Write);
+        RtfWriter2 writer = RtfWriter2.GetInstance(doc, outStream);
         writer.GetDocumentSettings().RegisterParagraphStyle(mListStyle);
         writer.GetDocumentSettings().RegisterParagraphStyle(mExampleStyle);
         writer.GetDocumentSettings().RegisterParagraphStyle(mSubheadingStyle);
@@ -787,6 +789,11 @@ namespace Jaltetor.TechWriter.Common
       }
       finally
       {
+        if (outStream != null)
+        {
+          outStream.Close();
+        }
+
         // Delete temp folder although an exception might have occurred.
         if (tempFolder != null)
         {
