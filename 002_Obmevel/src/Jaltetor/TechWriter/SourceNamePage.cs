@@ -156,7 +156,10 @@ namespace Jaltetor.TechWriter
             // Rejects any name containing a dot or a plus sign.
             if (mFriendlyName.Text.Contains(".") || mFriendlyName.Text.Contains("+"))
             {
-                MessageBox.Show(string.Format("Friendly name must not contain any of the following characters:  {0}", @"+ ."), "Invalid Friendly Name", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (!suppressMessages)
+                {
+                    MessageBox.Show(string.Format("Friendly name must not contain any of the following characters:  {0}", @"+ ."), "Invalid Friendly Name", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
                 return false;
             }
 
