@@ -183,6 +183,7 @@ namespace Jaltetor.TechWriter
                 {
                     string message = string.Format("{0} from same location already exists in the project:\n\n {1}\n\nThe {2} may only appear once in the project.", "Website", form.Source.Location, "website");
                     MessageBox.Show(message, string.Format("Unable to add a new {0} to the project", "Website"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    form.Dispose();
                     return;
                 }
                 else
@@ -215,6 +216,7 @@ namespace Jaltetor.TechWriter
                     UpdateUI();
                 }
             }
+            form.Dispose();
         }
 
         /// <summary>
@@ -287,6 +289,7 @@ namespace Jaltetor.TechWriter
                 mProject.IsDirty = true;
                 UpdateUI();
             }
+            form.Dispose();
         }
 
         private void RemoveSource(int index)
