@@ -226,12 +226,11 @@ namespace Jaltetor.TechWriter
 
                     foreach (object element in collection)
                     {
-                        // Only elements that expose an Exclude property reading false are cloned;
-                        // an element without that property produces no output.
+                        // Elements whose Exclude property reads true are skipped; an element
+                        // without that property is always cloned.
                         PropertyInfo p = element.GetType().GetProperty("Exclude");
-                        if (p != null)
                         {
-                            if (!(bool)p.GetValue(element, null))
+                            if (p == null || !(bool)p.GetValue(element, null))
                             {
                                 // A deep clone keeps the template's nested bound elements, which
                                 // are then filled for this element.
@@ -368,8 +367,8 @@ namespace Jaltetor.TechWriter
             // exactly what was written; any whitespace difference then counts in the InnerXml
             // comparison.
             xmlDoc.PreserveWhitespace = true;
-            // Every edit element read below needs an a:type attribute, which binding adds through
-            // the GetAnnotated methods; without it, reading its Value fails.
+            // Binding adds an a:type attribute through the GetAnnotated methods; edit elements
+            // without one were never filled, so they are skipped below.
             xmlDoc.LoadXml(mXml);
 
             Dictionary<String, Annotation> annotationMap = Annotation.ListToDictionary(mAnnotations);
@@ -382,6 +381,8 @@ namespace Jaltetor.TechWriter
                 // Only edit elements are read back; display elements are never annotated.
                 if (role == "http://jaltetor.com/bind/edit" && href.StartsWith("property:"))
                 {
+                    if (node.Attributes["a:type"] == null)
+                        continue;
                     // Holds the default or annotated tag written at bind time, or reset; only
                     // reset changes the outcome, by forcing removal of the annotation.
                     string bindType = node.Attributes["a:type"].Value;
@@ -421,8 +422,8 @@ namespace Jaltetor.TechWriter
                     {
                         // Text edits are compared with the item's current string value, and the
                         // element's text is taken as the new value.
-                        SetAnnotatedText(item, itemType, annotationMap, mAnnotations, annotationType,
-                            myProperty.GetValue(item, null) as string, node.InnerText, bindType);
+                        SetAnnotatedText(owner, itemType, annotationMap, mAnnotations, annotationType,
+                            myProperty.GetValue(owner, null) as string, node.InnerText, bindType);
                     }
                 }
                 else if (role == "http://jaltetor.com/bind/enumerate" && href.StartsWith("property:"))
@@ -460,7 +461,7 @@ namespace Jaltetor.TechWriter
                         if (bracket != -1)
                         {
                             PropertyInfo exclude = candidate.GetType().GetProperty("Exclude");
-                            if ((bool)exclude.GetValue(candidate, null))
+                            if (exclude != null && (bool)exclude.GetValue(candidate, null))
                                 continue;
                         }
                         if (position == elementIndex)
@@ -478,6 +479,8 @@ namespace Jaltetor.TechWriter
                     {
                         role = editNode.Attributes["a:role"].Value;
                         href = editNode.Attributes["a:href"].Value;
+                        if (editNode.Attributes["a:type"] == null)
+                            continue;
                         string bindType = editNode.Attributes["a:type"].Value;
                         if (!role.StartsWith("http://jaltetor.com/bind/") || !href.StartsWith("property:"))
                             continue;
@@ -540,7 +543,8 @@ namespace Jaltetor.TechWriter
             Annotation a = new Annotation(itemType, GetItemName(item), parentType, GetItemName(parent), annotationType);
             // Content matching the default, or a reset tag, deletes the annotation. The comparison
             // uses serialized InnerXml, so any markup or whitespace difference counts as an edit.
-            if (newContent.InnerXml == defaultContent.InnerXml ||
+            if ((defaultContent == null && newContent.InnerXml.Length == 0) ||
+                (defaultContent != null && newContent.InnerXml == defaultContent.InnerXml) ||
                 bindType == "reset")
             {
                 if (annotationMap.ContainsKey(a.Key))
