@@ -236,6 +236,7 @@ namespace Jaltetor.TechWriter.Website
 				mMessageLabel.Height = mVerified ? 30 : 100;
 				mVerifyProgress.Active = false;
 				mVerifyProgress.Visible = false;
+				mVerifyButton.Enabled = true;
 			}
         }
 				
