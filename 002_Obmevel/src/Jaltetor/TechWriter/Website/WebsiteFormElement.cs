@@ -83,7 +83,7 @@ namespace Jaltetor.TechWriter.Website
             {
                 if (mTitle == null)
                 {
-                    return Common.Content.FormatItemTitle("Style Sheets", Name);
+                    return Common.Content.FormatItemTitle("Form Elements", Name);
                 }
                 else
                 {
