@@ -493,9 +493,12 @@ namespace Jaltetor.TechWriter.Website
                         foreach (XmlNode entry in annotation.Xml.Nodes)
                         {
                             // Get all the attributes for this annotation.
-                            XmlNodeList nodeList = entry.SelectNodes("//@*");
+                            XmlNodeList nodeList = entry.SelectNodes(".//@*");
+                            List<XmlNode> attributes = new List<XmlNode>();
+                            foreach (XmlNode attribute in nodeList)
+                                attributes.Add(attribute);
                             
-                            foreach (XmlNode node in nodeList)
+                            foreach (XmlNode node in attributes)
                             {
                                 if (node.NamespaceURI == "http://docbook.org/ns/docbook")
                                 {
@@ -521,9 +524,12 @@ namespace Jaltetor.TechWriter.Website
                     foreach (XmlNode entry in annotation.Xml.Nodes)
                     {
                         // Get all the attributes for this annotation.
-                        XmlNodeList nodeList = entry.SelectNodes("//@*");
+                        XmlNodeList nodeList = entry.SelectNodes(".//@*");
+                        List<XmlNode> attributes = new List<XmlNode>();
+                        foreach (XmlNode attribute in nodeList)
+                            attributes.Add(attribute);
 
-                        foreach (XmlNode node in nodeList)
+                        foreach (XmlNode node in attributes)
                         {
                             if (node.NamespaceURI == "http://docbook.org/ns/docbook")
                             {
@@ -556,10 +562,26 @@ namespace Jaltetor.TechWriter.Website
 			if (writer == null)
 				throw new System.ArgumentNullException("writer");
 
-			XmlSerializer serializer = new XmlSerializer(this.GetType(), GetSerializationOverrides());
+			XmlSerializer serializer = GetSerializer(this.GetType());
 
 			serializer.Serialize(writer, this);
 
+		}
+
+		private static readonly Dictionary<Type, XmlSerializer> mSerializers = new Dictionary<Type, XmlSerializer>();
+
+		private static XmlSerializer GetSerializer(Type type)
+		{
+			lock (mSerializers)
+			{
+				XmlSerializer serializer;
+				if (!mSerializers.TryGetValue(type, out serializer))
+				{
+					serializer = new XmlSerializer(type, GetSerializationOverrides());
+					mSerializers.Add(type, serializer);
+				}
+				return serializer;
+			}
 		}
 
 		// Since WebsiteProject derives from Project, which is abstract,
