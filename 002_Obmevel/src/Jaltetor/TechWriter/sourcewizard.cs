@@ -248,6 +248,7 @@ namespace Jaltetor.TechWriter
                 }
                 // Steps to the dependencies page before deciding whether it has anything to show.
                 CurrentPageIndex--;
+                mDependentIndex = -1;
 
                 if(sources.Count > 0)
                 {
