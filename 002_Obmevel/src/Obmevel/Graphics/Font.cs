@@ -16,9 +16,16 @@ namespace Obmevel.Graphics
 
       FileStream file = new FileStream( source, FileMode.Open,
         FileAccess.Read, FileShare.Read );
-      byte[] buffer = new byte[ file.Length ];
-      file.Read( buffer, 0, buffer.Length );
-      file.Close();
+      byte[] buffer;
+      try
+      {
+        buffer = new byte[ file.Length ];
+        file.Read( buffer, 0, buffer.Length );
+      }
+      finally
+      {
+        file.Close();
+      }
 
       _stream = new MemoryStream( buffer );
       _size = size;
