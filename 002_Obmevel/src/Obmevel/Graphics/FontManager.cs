@@ -44,6 +44,7 @@ namespace Obmevel.Graphics
 			else
 			{
 				_streams[key] = stream;
+				_fonts.Clear();
 			}
 		}
 	}
