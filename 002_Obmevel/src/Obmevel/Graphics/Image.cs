@@ -46,12 +46,20 @@ namespace Obmevel.Graphics
             _source = source;
 
             FileStream fs = new FileStream(_source, FileMode.Open, FileAccess.Read, FileShare.Read);
-            System.Drawing.Image image = System.Drawing.Image.FromStream(fs);
-            _width = image.Width;
-            _height = image.Height;
-            _horizontalResolution = image.HorizontalResolution;
-            _verticalResolution = image.VerticalResolution;
-            fs.Close();
+            try
+            {
+                using (System.Drawing.Image image = System.Drawing.Image.FromStream(fs))
+                {
+                    _width = image.Width;
+                    _height = image.Height;
+                    _horizontalResolution = image.HorizontalResolution;
+                    _verticalResolution = image.VerticalResolution;
+                }
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -66,11 +74,13 @@ namespace Obmevel.Graphics
             _stream = stream;
             _stream.Position = 0;
 
-            System.Drawing.Image image = System.Drawing.Image.FromStream(_stream);
-            _width = image.Width;
-            _height = image.Height;
-            _horizontalResolution = image.HorizontalResolution;
-            _verticalResolution = image.VerticalResolution;
+            using (System.Drawing.Image image = System.Drawing.Image.FromStream(_stream))
+            {
+                _width = image.Width;
+                _height = image.Height;
+                _horizontalResolution = image.HorizontalResolution;
+                _verticalResolution = image.VerticalResolution;
+            }
         }
 
         /// <summary>
