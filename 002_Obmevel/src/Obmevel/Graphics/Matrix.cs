@@ -192,7 +192,7 @@ namespace Obmevel.Graphics
 
             float a, b, c, d, e, f, g, h, i, j, k, l;
 
-            if (order == MatrixOrder.Prepend)
+            if (order == MatrixOrder.Append)
             {
                 a = _m11 ;
                 b = _m12;
