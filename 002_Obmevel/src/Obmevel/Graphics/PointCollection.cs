@@ -44,7 +44,12 @@ namespace Obmevel.Graphics
 
       foreach( char c in s )
       {
-        if( Char.IsDigit( c ) || c == '.' )
+        if( c == '-' && buffer.Count > 0 )
+        {
+          list.Add( Convert.ToSingle( buffer.ToString(), Converter.NumberFormatInfo ) );
+          buffer.Clear();
+        }
+        if( Char.IsDigit( c ) || c == '.' || c == '-' )
         {
           buffer.Add( c );
           continue;
