@@ -58,7 +58,7 @@ namespace Obmevel.PDF
                     Bookmark bookmark = this._content[i];
 
                     if (bookmark.Opened && bookmark.Content.Count != 0)
-                        count += bookmark.Count;
+                        count += bookmark.Count + 1;
                     else
                         count++; // this
                 }
