@@ -8,7 +8,7 @@ namespace Obmevel.PDF
         private byte[] _map;
         public CIDSet()
         {
-            _map = new byte[4096];
+            _map = new byte[8192];
         }
         public void SetFlag(int code)
         {
