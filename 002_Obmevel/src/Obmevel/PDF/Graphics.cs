@@ -650,7 +650,11 @@ namespace Obmevel.PDF
                     BoundIndirectBrush(new Obmevel.Graphics.Rectangle(x, y, w, _fontHeight));
 
                 if (_brushColor == null && _brushPattern == null)
+                {
+                    _textState.Reset();
+                    _textState.Flushing = false;
                     return;
+                }
 
                 UpdateOpacity();
 
@@ -667,7 +671,14 @@ namespace Obmevel.PDF
                     _applyCharSpacing = false;
                 }
 
-                _textOperator.OutText(_textState.Buffer.ToString());
+                // Control characters are written as spaces, the width the text was measured with.
+                char[] text = _textState.Buffer.ToString().ToCharArray();
+                for (int i = 0; i < text.Length; i++)
+                {
+                    if (text[i] < ' ')
+                        text[i] = ' ';
+                }
+                _textOperator.OutText(new string(text));
 
                 _textState.Reset();
             }
