@@ -146,6 +146,8 @@ namespace Obmevel.PDF
 					}
 				}
 
+				bitmap.Dispose();
+
 				buffer = _document.Compressor.Deflate(new System.IO.MemoryStream(buffer)).ToArray();
 
 				switch (_document.ColorSpace)
