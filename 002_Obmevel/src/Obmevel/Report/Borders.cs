@@ -45,10 +45,20 @@ namespace Obmevel.Report
 				_top = new Border(h);
 				_bottom = new Border(h);
 			}
+			else
+			{
+				_top = new Border();
+				_bottom = new Border();
+			}
 			if (v != null)
 			{
 				_left = new Border(v);
 				_right = new Border(v);
+			}
+			else
+			{
+				_left = new Border();
+				_right = new Border();
 			}
 			_corners = new Corners();
 		}
