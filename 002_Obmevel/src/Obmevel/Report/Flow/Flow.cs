@@ -244,6 +244,9 @@ namespace Obmevel.Report.Flow
 
     public override MeasureResult Measure( Composition composition, IGraphics graphics )
     {
+      if( _columns.Count == 0 )
+        return MeasureResult.All;
+
       Composition virtual_composition = new Composition( false );
       virtual_composition.Parent = composition;
       virtual_composition.Left = composition.Scene.Left;
@@ -272,7 +275,7 @@ namespace Obmevel.Report.Flow
           float redundant_height = Math.Max( composition.ResidualHeight
             - ( (Composition)( virtual_composition.Content[ 0 ] ) ).Height, 0.0F );
 
-          while( status == MeasureResult.All )
+          while( status == MeasureResult.All && redundant_height < composition.ResidualHeight )
           {
             redundant_height += 50.0F;
 
