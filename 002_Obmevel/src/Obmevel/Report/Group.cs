@@ -295,8 +295,14 @@ internal class Group : Element, IGroup, IChain
 	public void Load(string fileName)
 	{
 		XmlTextReader reader = new XmlTextReader(fileName);
-		Load(reader);
-		reader.Close();
+		try
+		{
+			Load(reader);
+		}
+		finally
+		{
+			reader.Close();
+		}
 	}
 
 	public void Load(System.IO.Stream stream)
