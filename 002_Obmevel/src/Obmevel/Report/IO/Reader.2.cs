@@ -245,7 +245,7 @@ namespace Obmevel.Report.IO {
 			_watermarkSymbols.Add("Pie", 20);
 			_watermarkSymbols.Add("Path", 21);
 			_watermarkSymbols.Add("Metafile", 22);
-			_watermarkSymbols.Add("Frame", 22);
+			_watermarkSymbols.Add("Frame", 23);
 
 			_decorationSymbols = new Dictionary<string, short>(25);
 			_decorationSymbols.Add("Decoration", 1);
