@@ -370,7 +370,15 @@ namespace Obmevel.Report.IO
 		{
 			string reference = GetAttribute("Reference", (string)null);
 			string caption = GetAttribute("Caption", (string)null);
-			if (reference == null || caption == null) return;
+			if (reference == null || caption == null)
+			{
+				if (_reader.IsEmptyElement == false)
+				{
+					int depth = _reader.Depth;
+					while (Next() == true && (_reader.NodeType != XmlNodeType.EndElement || _reader.Depth != depth)) { }
+				}
+				return;
+			}
 
 			bool opened = GetAttribute("Opened", true);
 
