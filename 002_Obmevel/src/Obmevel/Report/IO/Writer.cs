@@ -868,6 +868,8 @@ namespace Obmevel.Report.IO
 			bool endBlock = false;
 			bool endLink = false;
 			Style style = text.Style;
+			// The style a unit takes with no Block around it: the Text's, or the open Link's.
+			Style baseStyle = text.Style;
 			Hyperlink hyperlink = null;
 
 			CharBuffer charBuffer = new CharBuffer();
@@ -896,6 +898,7 @@ namespace Obmevel.Report.IO
 						_writer.WriteEndElement();
 						skipContinue = true;
 						endLink = false;
+						baseStyle = text.Style;
 					}
 
 					if (hyperlink != null)
@@ -907,16 +910,14 @@ namespace Obmevel.Report.IO
 						}
 						_writer.WriteStartElement("Link");
 						SetAttribute("Reference", hyperlink.Reference);
-						if (!ReferenceEquals(style, unit.Style))
-						{
-							style = unit.Style;
+						style = unit.Style;
+						baseStyle = style;
 
-							if (!ReferenceEquals(style, text.Style))
-							{
-								SetAttribute("Style", _collector.GetId(style));
-							}
-							skipContinue = false;
+						if (!ReferenceEquals(style, text.Style))
+						{
+							SetAttribute("Style", _collector.GetId(style));
 						}
+						skipContinue = false;
 
 						endLink = true;
 					}
@@ -939,7 +940,7 @@ namespace Obmevel.Report.IO
 						endBlock = false;
 					}
 
-					if (!ReferenceEquals(style, text.Style))
+					if (!ReferenceEquals(style, baseStyle))
 					{
 						writeBlock = true;
 					}
