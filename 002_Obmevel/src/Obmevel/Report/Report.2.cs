@@ -46,8 +46,14 @@ namespace Obmevel.Report
                 // FileMode.Create makes a new file or truncates an existing one. The file is
                 // closed here after the stream overload returns.
                 FileStream fs = new FileStream (fileName, FileMode.Create);
-                Publish (fs, format);
-                fs.Close ();
+                try
+                {
+                    Publish (fs, format);
+                }
+                finally
+                {
+                    fs.Close ();
+                }
             }
 
             public void Publish (Stream stream, FileFormat format)
