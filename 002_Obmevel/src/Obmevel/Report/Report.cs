@@ -206,8 +206,14 @@ namespace Obmevel.Report
 			if (fileName == null)
 				throw (new ArgumentNullException("fileName"));
 			System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(fileName);
-			Load(reader);
-			reader.Close();
+			try
+			{
+				Load(reader);
+			}
+			finally
+			{
+				reader.Close();
+			}
 		}
 
 		public void Load(System.IO.Stream stream)
@@ -240,8 +246,14 @@ namespace Obmevel.Report
 			if (fileName == null)
 				throw (new ArgumentNullException("fileName"));
 			System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(fileName, null);
-			Save(writer);
-			writer.Close();
+			try
+			{
+				Save(writer);
+			}
+			finally
+			{
+				writer.Close();
+			}
 		}
 
 		public void Save(System.IO.Stream stream)
@@ -273,8 +285,14 @@ namespace Obmevel.Report
 			if (fileName == null)
 				throw (new ArgumentNullException("fileName"));
 			System.IO.FileStream stream = new System.IO.FileStream(fileName, System.IO.FileMode.Create);
-			Publish(stream, format);
-			stream.Close();
+			try
+			{
+				Publish(stream, format);
+			}
+			finally
+			{
+				stream.Close();
+			}
 		}
 
 		public void Publish(System.IO.Stream stream, FileFormat format)
