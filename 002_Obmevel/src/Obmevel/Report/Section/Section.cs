@@ -412,6 +412,10 @@ namespace Obmevel.Report.Section
 							index++;
 						}
 					}
+					if (index0 == last)
+					{
+						index0 = -1;
+					}
 					if (index0 >= 0)
 					{
 						if (element is IChain && ((IChain)element).KeepWithNext || result == MeasureResult.None)
