@@ -125,7 +125,7 @@ namespace Obmevel.Report.Text
             {
                 Style other = (Style)obj;
                 if (_font.Equals(other.Font) && _fontVariant == other.FontVariant &&
-                    _brush.Equals(other.Brush) && other.Highlight == null &&
+                    _brush.Equals(other.Brush) && (_highlight != null || other.Highlight == null) &&
                     _charSpacing == other.CharSpacing && _wordSpacing == other.WordSpacing)
                 {
                     if (_highlight != null && !_highlight.Equals(other.Highlight))
