@@ -466,7 +466,7 @@ namespace Obmevel.Report.Text
                         for (; e < n; e++)
                         {
                             unit = _units[e];
-                            if (unit.Type != UnitType.Space)
+                            if (unit.Type != UnitType.Space || wordWidth + unit.Width > width)
                             {
                                 break;
                             }
