@@ -206,7 +206,7 @@ namespace Obmevel.TTF
 
                 if (_tableOS2.SCapHeight > 0)
                 {
-                    _descriptor.FontCapHeight = _tableOS2.SCapHeight;
+                    _descriptor.FontCapHeight = this.EmToMP(_tableOS2.SCapHeight, true);
                 }
 
                 float realWeight = _tableOS2.USWeightClass / 65;
@@ -550,7 +550,7 @@ namespace Obmevel.TTF
 
             _stream.Position = glyfOffset;
 
-            for (int i = 0, j = glyfList.Count; i < j; i++ )
+            for (int i = 0; i < glyfList.Count; i++ )
             {
                 glyf = glyfList[i];
 
@@ -685,11 +685,6 @@ namespace Obmevel.TTF
 
             List<uint> directories = new List<uint>(25);
 
-            if (regular == true)
-            {
-                directories.Add(Defs.TagName);
-            }
-
             if (regular == true || _composite == false)
             {
                 directories.Add(Defs.TagCMap);
@@ -703,6 +698,12 @@ namespace Obmevel.TTF
             directories.Add(Defs.TagHMtx);
             directories.Add(Defs.TagLoca);
             directories.Add(Defs.TagMaxP);
+
+            if (regular == true)
+            {
+                directories.Add(Defs.TagName);
+            }
+
             directories.Add(Defs.TagPrep);
 
             ushort count=0;
