@@ -102,11 +102,11 @@ namespace Obmevel.WMF
 				// Hatched brushes become plain solid fills of their color; no hatch is applied.
 				return new SolidColorBrush(_color);
 			}
-			if(_style == 3 && _image != null)	// BS_PATTERN
+			if((_style == 3 || _style == 5) && _image != null)	// BS_PATTERN or BS_DIBPATTERNPT
 			{
 				return new TextureBrush(_image);
 			}
-			// Style 5, unlisted styles and a pattern whose image is null all end here with null,
+			// Unlisted styles and a pattern whose image is null all end here with null,
 			// just like style 1 above.
 			return null;
 		}
