@@ -50,7 +50,8 @@ namespace Obmevel.WMF
 
       // For bit counts other than 1, 4, 8 and 24, no branch below runs and the bitmap is left
       // unfilled.
-      Bitmap bitmap = new Bitmap(width, height);
+      using (Bitmap bitmap = new Bitmap(width, height))
+      {
 
       switch (bpp)
       {
@@ -198,6 +199,7 @@ namespace Obmevel.WMF
       MemoryStream stream = new MemoryStream();
       bitmap.Save(stream, ImageFormat.Png);
       _image = new Graphics.Image(stream);
+      }
     }
 
     public Graphics.Image GetImage()
