@@ -215,7 +215,7 @@ namespace Obmevel.WMF
                                 count = Math.Max(_states.Count - relative, 0);
 
                             if (count == 0)
-                                return;
+                                break;
 
                             for (int j = 0; j < count; j++)
                             {
@@ -644,9 +644,9 @@ namespace Obmevel.WMF
             x -= dx;
             float dy = 0;
             if ((align & 24) == 24)
-                dy = textHeight;
-            else if ((align & 8) == 8)
                 dy = textAscent;
+            else if ((align & 8) == 8)
+                dy = textHeight;
             y -= dy;
 
             float angle = _state.Font.Angle;
