@@ -138,9 +138,14 @@ namespace Obmevel.XPS
         {
             FileStream stream = new FileStream(fileName, FileMode.Create);
 
-            Generate((Stream)stream);
-
-            stream.Close();
+            try
+            {
+                Generate((Stream)stream);
+            }
+            finally
+            {
+                stream.Close();
+            }
         }
 
         public void Generate(Stream stream)
