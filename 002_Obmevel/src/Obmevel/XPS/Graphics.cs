@@ -684,7 +684,10 @@ namespace Obmevel.XPS
 				}
 
 				if (_brush == null)
+				{
+					_textState.Reset();
 					return;
+				}
 				Obmevel.Graphics.Brush brush = _brush;
 				if (_indirectBrush != null)
 					brush = BoundIndirectBrush(new Rectangle(x, y, w, _fontHeight));
@@ -718,7 +721,7 @@ namespace Obmevel.XPS
 							buffer1.Add(ch);
 
 						buffer2.Add(',');
-						buffer2.Add(Converter.ToString(CharWidth(ch) * 100 / _fontSize, 3));
+						buffer2.Add(Converter.ToString(CharWidth(ch < 32 ? ' ' : ch) * 100 / _fontSize, 3));
 
 						left--;
 						if (left > 0)
