@@ -44,6 +44,9 @@ namespace mshtml
             Monitor.Enter(this);
             try {
                 HTMLNamespaceEvents_SinkHelper tempSinkHelper;
+                if (m_aEventSinkHelpers == null) {
+                    return;
+                }
                 int spCount = m_aEventSinkHelpers.Count;
                 for (int index = 0; index < spCount; ++index) {
                     tempSinkHelper = (HTMLNamespaceEvents_SinkHelper)m_aEventSinkHelpers[index];
