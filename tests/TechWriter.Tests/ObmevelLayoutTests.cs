@@ -53,6 +53,52 @@ namespace TechWriter.Tests
             Assert.True(pages[1][2].Item3 > pages[1][1].Item3);
         }
 
+        // A string drawn with no brush set is dropped; what is drawn after it is not.
+        internal const string CanvasWithoutBrush = "<Canvas Width='150' Height='60'><Font Source='Arial' Size='10'/>"
+            + "<String X='0' Y='0' Text='Hidden'/><Brush Color='Black'/><String X='0' Y='30' Text='Visible'/></Canvas>";
+
+        [Fact]
+        public void TextAfterAStringWithoutBrushIsDrawn()
+        {
+            var pages = ObmevelXpsTests.Pages(ObmevelXpsTests.Publish(ObmevelXpsTests.TempDir(),
+                string.Format(Page, CanvasWithoutBrush + "<Text Style='b'>After the canvas</Text>")));
+
+            Assert.Equal(new[] { "Visible", "After the canvas" }, pages.SelectMany(page => page.Select(run => run.Item1)));
+        }
+
+        [Fact]
+        public void KeepWithNextTextLongerThanAPageBreaksOverIt()
+        {
+            string words = string.Join(" ", Enumerable.Range(1, 200).Select(i => "w" + i.ToString("000")));
+            var pages = ObmevelXpsTests.Pages(ObmevelXpsTests.Publish(ObmevelXpsTests.TempDir(),
+                string.Format(Page, "<Text Style='b' Width='100%' KeepWithNext='true'>" + words + "</Text><Text Style='b'>tail</Text>")));
+
+            // The chain starts at the top of a page, so moving it to the next page gains nothing.
+            Assert.Equal(words + " tail", string.Join(" ", pages.SelectMany(page => page.Select(run => run.Item1))));
+        }
+
+        [Fact]
+        public void SpacesRunningPastTheLineAfterAWordThatFitsAreDropped()
+        {
+            var pages = ObmevelXpsTests.Pages(ObmevelXpsTests.Publish(ObmevelXpsTests.TempDir(),
+                string.Format(Page, "<Text Style='b'>w001" + new string(' ', 100) + "w002</Text>")));
+
+            Assert.Equal(new[] { "w001", "w002" }, pages.SelectMany(page => page.Select(run => run.Item1)));
+        }
+
+        [Fact]
+        public void MatrixRotatesAboutTheGivenCentre()
+        {
+            Obmevel.Graphics.Matrix matrix = new Obmevel.Graphics.Matrix();
+            matrix.RotateAt(90, new Obmevel.Graphics.Point(10, 0));
+            Obmevel.Graphics.Point centre = matrix.TransformPoint(10, 0), below = matrix.TransformPoint(10, 5);
+
+            Assert.Equal(10f, centre.X, 3);
+            Assert.Equal(0f, centre.Y, 3);
+            Assert.Equal(5f, below.X, 3);
+            Assert.Equal(0f, below.Y, 3);
+        }
+
         [Fact]
         public void MalformedReportXmlThrowsTheReadersException()
         {

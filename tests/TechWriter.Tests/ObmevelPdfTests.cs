@@ -105,6 +105,17 @@ namespace TechWriter.Tests
                 Assert.Contains("Font " + font + "\n", text);
         }
 
+        [Fact]
+        public void TextAfterAStringWithoutBrushIsWritten()
+        {
+            string pdf = Publish(Sample, "", ObmevelLayoutTests.CanvasWithoutBrush + "<Text Style='body'>After the canvas</Text>");
+
+            string text = Tool("pdftotext", "\"" + pdf + "\" -");
+            Assert.DoesNotContain("Hidden", text);
+            Assert.Contains("Visible", text);
+            Assert.Contains("After the canvas", text);
+        }
+
         private static string Publish(string sample, string preferences, string body)
         {
             string dir = Path.Combine(Path.GetTempPath(), "obmevelpdf-" + Guid.NewGuid().ToString("N"));
