@@ -1,5 +1,5 @@
 // Stand-in declarations for the missing parts of Microsoft's MSHTML COM interop assembly (Microsoft.mshtml),
-// whose pieces are in 002_Obmevel/src/mshtml. The document and DOM node interfaces that the program reads a loaded
+// whose pieces are in src/mshtml. The document and DOM node interfaces that the program reads a loaded
 // page through (GenericSource casts the browser's DomDocument to IHTMLDocument3, HtmlUtility walks IHTMLDOMNode).
 // Declarations only, with just the members the program calls; the browser stand-in in stubs/browser implements them.
 

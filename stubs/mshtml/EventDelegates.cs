@@ -1,5 +1,5 @@
 // Stand-in declarations for the missing parts of Microsoft's MSHTML COM interop assembly (Microsoft.mshtml),
-// whose pieces are in 002_Obmevel/src/mshtml.
+// whose pieces are in src/mshtml.
 // The event handler delegates named by the sink helpers' fields and the event provider.
 // Declarations only.
 

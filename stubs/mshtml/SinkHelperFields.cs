@@ -1,5 +1,5 @@
 // Stand-in declarations for the missing parts of Microsoft's MSHTML COM interop assembly (Microsoft.mshtml),
-// whose pieces are in 002_Obmevel/src/mshtml.
+// whose pieces are in src/mshtml.
 // The field halves of the partial event sink helpers and of HTMLNamespaceEvents_EventProvider.
 // Declarations only.
 
