@@ -1,226 +1,193 @@
+/*
+ * The main body of a path: the commands in drawing order (move, line, Bezier curve, close), the fill
+ * mode, the bounds of its points and the path in the abbreviated geometry syntax of XPS markup.
+ */
 using System;
 using System.Collections.Generic;
 
+using Obmevel.Utils;
+
 namespace Obmevel.Graphics
 {
-	//============================================================================
-	
-	/// <summary>
-	/// Контур в графическом контексте
-	/// </summary>
 	public partial class Path
 	{
-		//----------------------------------------------------------------------------
+		#region Variables
+
+		private CommandCollection _commands;
+		private FillMode _mode;
+
+		#endregion
+		#region Methods
+
+		public Path()
+		{
+			_commands = new CommandCollection();
+			_mode = FillMode.Alternate;
+		}
+
+		public void MoveTo(float x, float y)
+		{
+			_commands.Add(new MoveToCommand(x, y));
+		}
+
+		public void LineTo(float x, float y)
+		{
+			_commands.Add(new LineToCommand(x, y));
+		}
+
+		public void CurveTo(float x1, float y1, float x2, float y2, float x3, float y3)
+		{
+			_commands.Add(new CurveToCommand(x1, y1, x2, y2, x3, y3));
+		}
+
+		public void ClosePath()
+		{
+			_commands.Add(new ClosePathCommand());
+		}
 
 		/// <summary>
-		/// Коллекция команд пути
+		/// Границы точек пути (включая управляющие точки кривых)
 		/// </summary>
-		public class CommandCollection : System.Collections.Generic.List<ICommand>
+		public Rectangle GetBounds()
 		{
-			#region Constructors
-
-			public CommandCollection()
+			Rectangle bounds = null;
+			foreach (ICommand command in _commands)
 			{
+				switch (command.Type)
+				{
+					case CommandType.MoveTo:
+						bounds = Union(bounds, ((MoveToCommand)command).X, ((MoveToCommand)command).Y);
+						break;
+					case CommandType.LineTo:
+						bounds = Union(bounds, ((LineToCommand)command).X, ((LineToCommand)command).Y);
+						break;
+					case CommandType.CurveTo:
+						CurveToCommand curve = (CurveToCommand)command;
+						bounds = Union(bounds, curve.X1, curve.Y1);
+						bounds = Union(bounds, curve.X2, curve.Y2);
+						bounds = Union(bounds, curve.X3, curve.Y3);
+						break;
+				}
 			}
-			#endregion Constructors
+			if (bounds == null)
+				return new Rectangle(0, 0, 0, 0);
+			return bounds;
 		}
-		
-		//============================================================================
 
 		/// <summary>
-		/// Команда пути - переместить
+		/// Путь в сокращённом синтаксисе геометрии XPS: "F0 M x,y L x,y C x1,y1 x2,y2 x3,y3 Z"
 		/// </summary>
-		public partial class MoveToCommand 
+		public override string ToString()
 		{
-			#region Constructors
-
-			/// <param name="x">Координата X конечной точки</param>
-			/// <param name="y">Координата Y конечной точки</param>
-			public MoveToCommand(float x, float y)
+			CharBuffer sb = new CharBuffer();
+			sb.Add(_mode == FillMode.Alternate ? "F0" : "F1");
+			foreach (ICommand command in _commands)
 			{
-				_x = x;
-				_y = y;
+				switch (command.Type)
+				{
+					case CommandType.MoveTo:
+						sb.Add(" M ");
+						AddPoint(sb, ((MoveToCommand)command).X, ((MoveToCommand)command).Y);
+						break;
+					case CommandType.LineTo:
+						sb.Add(" L ");
+						AddPoint(sb, ((LineToCommand)command).X, ((LineToCommand)command).Y);
+						break;
+					case CommandType.CurveTo:
+						CurveToCommand curve = (CurveToCommand)command;
+						sb.Add(" C ");
+						AddPoint(sb, curve.X1, curve.Y1);
+						sb.Add(" ");
+						AddPoint(sb, curve.X2, curve.Y2);
+						sb.Add(" ");
+						AddPoint(sb, curve.X3, curve.Y3);
+						break;
+					case CommandType.ClosePath:
+						sb.Add(" Z");
+						break;
+				}
 			}
-			#endregion Constructors
-			
-			
-			#region ICommand Members
+			return sb.ToString();
+		}
 
-			public CommandType Type { get { return CommandType.MoveTo; } }
-
-			#endregion
-			
-			#region Properties
-			
-			/// Координата X
-			public float X
-			{
-				get { return _x; }
-				set { _x = value; }
-			}
-
-			/// Координата Y
-			public float Y
-			{
-				get { return _y; }
-				set { _y = value; }
-			}
-			#endregion Properties
-			
-		public ICommand Clone()
+		private static Rectangle Union(Rectangle bounds, float x, float y)
 		{
-			return new MoveToCommand(_x, _y);
+			if (bounds == null)
+				return new Rectangle(x, y, 0, 0);
+			return bounds.Union(x, y);
 		}
+
+		private static void AddPoint(CharBuffer sb, float x, float y)
+		{
+			sb.Add(Converter.ToString(x, 3));
+			sb.Add(",");
+			sb.Add(Converter.ToString(y, 3));
 		}
-		
-		//============================================================================
+		#endregion
+
+		#region Properties
+
+		public CommandCollection Commands
+		{
+			get { return _commands; }
+		}
+
+		public FillMode Mode
+		{
+			get { return _mode; }
+			set { _mode = value; }
+		}
+		#endregion
+
+		#region Nested types
 
 		/// <summary>
-		/// Команда пути - нарисовать линию
+		/// Правило заливки: чётно-нечётное или ненулевое
 		/// </summary>
-		public partial class LineToCommand 
+		public enum FillMode
 		{
-			#region Constructors
-
-			/// <param name="x">Координата X конечной точки линии</param>
-			/// <param name="y">Координата Y конечной точки линии</param>
-			public LineToCommand(float x, float y)
-			{
-				_x = x;
-				_y = y;
-			}
-			#endregion Constructors
-			
-			
-			#region ICommand Members
-
-			public CommandType Type { get { return CommandType.LineTo; } }
-
-			#endregion
-			
-			#region Properties
-			
-			/// Координата X
-			public float X
-			{
-				get { return _x; }
-				set { _x = value; }
-			}
-
-			/// Координата Y
-			public float Y
-			{
-				get { return _y; }
-				set { _y = value; }
-			}
-			#endregion Properties
-
-		public ICommand Clone()
-		{
-			return new LineToCommand(_x, _y);
+			Alternate,
+			Winding
 		}
-	}
-		
-		//============================================================================
+
+		public enum CommandType
+		{
+			MoveTo,
+			LineTo,
+			CurveTo,
+			ClosePath
+		}
 
 		/// <summary>
-		/// Команда пути - нарисовать кривую Безье
+		/// Команда пути
 		/// </summary>
-		public partial class CurveToCommand 
+		public interface ICommand
 		{
-			#region Constructors
-
-			/// Конструктор
-			public CurveToCommand(
-				float x1, float y1, 
-				float x2, float y2, 
-				float x3, float y3)
-			{
-				_x1 = x1;
-				_y1 = y1;
-				_x2 = x2;
-				_y2 = y2;
-				_x3 = x3;
-				_y3 = y3;
-			}
-			#endregion Constructors
-			
-			
-			#region ICommand Members
-
-			public CommandType Type { get { return CommandType.CurveTo; } }
-
-			#endregion
-			
-			#region Properties
-			
-			/// Координата X1
-			public float X1
-			{
-				get { return _x1; }
-				set { _x1 = value; }
-			}
-
-			/// Координата Y1
-			public float Y1
-			{
-				get { return _y1; }
-				set { _y1 = value; }
-			}
-
-			/// Координата X2
-			public float X2
-			{
-				get { return _x2; }
-				set { _x2 = value; }
-			}
-
-			/// Координата Y2
-			public float Y2
-			{
-				get { return _y2; }
-				set { _y2 = value; }
-			}
-
-			/// Координата X3
-			public float X3
-			{
-				get { return _x3; }
-				set { _x3 = value; }
-			}
-
-			/// Координата Y3
-			public float Y3
-			{
-				get { return _y3; }
-				set { _y3 = value; }
-			}
-			#endregion Properties
-
-		public ICommand Clone()
-		{
-			return new CurveToCommand(_x1, _y1, _x2, _y2, _x3, _y3);
+			CommandType Type { get; }
+			ICommand Clone();
 		}
-	}
-		
-		//============================================================================
 
-		/// <summary>
-		/// Команда пути - закрыть линию, предполагается замыкание фигуры
-		/// </summary>
-		public class ClosePathCommand : ICommand
+		public partial class MoveToCommand : ICommand
 		{
-			#region ICommand Members
-
-			public CommandType Type { get { return CommandType.ClosePath; } }
-
-			#endregion
-
-		public ICommand Clone()
-		{
-				return new ClosePathCommand();
-			}
+			private float _x;
+			private float _y;
 		}
-		//============================================================================
+
+		public partial class LineToCommand : ICommand
+		{
+			private float _x;
+			private float _y;
+		}
+
+		public partial class CurveToCommand : ICommand
+		{
+			private float _x1;
+			private float _y1;
+			private float _x2;
+			private float _y2;
+			private float _x3;
+			private float _y3;
+		}
+		#endregion
 	}
 }

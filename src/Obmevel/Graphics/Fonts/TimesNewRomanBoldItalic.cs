@@ -1,31 +1,25 @@
 namespace Obmevel.Graphics.Fonts
 {
-	/// <summary>
-	/// Шрифт.
-	/// </summary>
 	public partial class TimesNewRomanBoldItalic : Font, IResource
 	{
-		private partial class Resource
+		private static Resource _resource;
+
+		static TimesNewRomanBoldItalic()
 		{
-			private System.IO.Stream _stream;
-			#region Constructors
+			_resource = new Resource();
+		}
 
-			public Resource()
+		public TimesNewRomanBoldItalic(float size)
+			: base(_resource.Stream, size)
+		{
+		}
+
+		public string ResourceName
+		{
+			get
 			{
-				Utils.Inflater.Engine engine = new Utils.Inflater.Engine();
-				_stream = engine.Inflate(this.GetType().Assembly.GetManifestResourceStream("Obmevel.Graphics.Fonts.TimesNewRomanBoldItalic.fnt"));
+				return "TimesNewRomanBoldItalic";
 			}
-			#endregion Constructors
-			
-
-			#region Properties
-
-			public System.IO.Stream Stream
-			{
-				get { return _stream; }
-			}
-			#endregion Properties
 		}
 	}
-
-} // Obmevel.Graphics.Fonts
+}
