@@ -373,47 +373,47 @@ namespace Obmevel.Report.Projection.Canvas
 
         switch (tag)
         {
-          case 1: // Set Font
+          case (int) Command.SetFont:
             {
               graphics.Font = report.Fonts[reader.ReadInt()];
               break;
             }
-          case 2: // Reset Font
+          case (int) Command.ResetFont:
             {
               graphics.Font = null;
               break;
             }
-          case 3: // Set Brush
+          case (int) Command.SetBrush:
             {
               graphics.Brush = report.Brushes[reader.ReadInt()];
               break;
             }
-          case 4: // Reset Brush
+          case (int) Command.ResetBrush:
             {
               graphics.Brush = null;
               break;
             }
-          case 5: // Set Pen
+          case (int) Command.SetPen:
             {
               graphics.Pen = report.Pens[reader.ReadInt()];
               break;
             }
-          case 6: // Reset Pen
+          case (int) Command.ResetPen:
             {
               graphics.Pen = null;
               break;
             }
-          case 7: // Char Spacing
+          case (int) Command.SetCharSpacing:
             {
               graphics.CharSpacing = reader.ReadFloat();
               break;
             }
-          case 8: // Alternate Fill Mode
+          case (int) Command.SetAlternateFill:
             {
               graphics.AlternateFill = reader.ReadBoolean();
               break;
             }
-          case 9: // Save Clip
+          case (int) Command.SaveClip:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
@@ -422,22 +422,22 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.SaveClip(x, y, w, h);
               break;
             }
-          case 10: // Restore Clip
+          case (int) Command.RestoreClip:
             {
               graphics.RestoreClip();
               break;
             }
-          case 11: // Save State 
+          case (int) Command.SaveState:
             {
               graphics.SaveState();
               break;
             }
-          case 12: // Restore State
+          case (int) Command.RestoreState:
             {
               graphics.RestoreState();
               break;
             }
-          case 13: // Transform
+          case (int) Command.SetTransform:
             {
               float m11 = reader.ReadFloat();
               float m12 = reader.ReadFloat();
@@ -448,7 +448,7 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.Transform(new Obmevel.Graphics.Matrix(m11, m12, m21, m22, dx, dy));
               break;
             }
-          case 14: // Start Hyperlink
+          case (int) Command.BeginLink:
             {
               if (reader.ReadBoolean())
               {
@@ -509,12 +509,12 @@ namespace Obmevel.Report.Projection.Canvas
 
               break;
             }
-          case 15: // End Hyperlink
+          case (int) Command.EndLink:
             {
               graphics.EndHyperlink();
               break;
             }
-          case 16: // Hyperlink Area
+          case (int) Command.LinkArea:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
@@ -523,7 +523,7 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.HyperlinkArea(x, y, w, h);
               break;
             }
-          case 17: // DrawString
+          case (int) Command.DrawString:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
@@ -531,7 +531,7 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawString(x, y, s);
               break;
             }
-          case 18: // DrawRectangle
+          case (int) Command.Rectangle:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
@@ -541,7 +541,7 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawRectangle(x, y, w, h, mode);
               break;
             }
-          case 19: // DrawRoundRect
+          case (int) Command.RoundRect:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
@@ -553,7 +553,7 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawRoundRect(x, y, w, h, rw, rh, mode);
               break;
             }
-          case 20: // DrawLine
+          case (int) Command.Line:
             {
               float x1 = reader.ReadFloat();
               float y1 = reader.ReadFloat();
@@ -562,19 +562,19 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawLine(x1, y1, x2, y2);
               break;
             }
-          case 21: // DrawLines
+          case (int) Command.Lines:
             {
               graphics.DrawLines(reader.ReadPoints());
               break;
             }
-          case 22: // DrawPolygon
+          case (int) Command.Polygon:
             {
               Obmevel.Graphics.PointCollection points = reader.ReadPoints();
               Obmevel.Graphics.PaintMode mode = (Obmevel.Graphics.PaintMode)reader.ReadByte();
               graphics.DrawPolygon(points, mode);
               break;
             }
-          case 23: // DrawEllipse
+          case (int) Command.Ellipse:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
@@ -584,7 +584,7 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawEllipse(x, y, w, h, mode);
               break;
             }
-          case 24: // DrawArc
+          case (int) Command.Arc:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
@@ -596,7 +596,7 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawArc(x, y, w, h, sa, ea, mode);
               break;
             }
-          case 25: // DrawPie
+          case (int) Command.Pie:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
@@ -608,7 +608,7 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawPie(x, y, w, h, sa, ea, mode);
               break;
             }
-          case 26: // DrawChord
+          case (int) Command.Chord:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
@@ -620,14 +620,14 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawChord(x, y, w, h, sa, ea, mode);
               break;
             }
-          case 27: // DrawCurve
+          case (int) Command.Curve:
             {
               Obmevel.Graphics.PointCollection points = reader.ReadPoints();
               float tension = reader.ReadFloat();
               graphics.DrawCurve(points, tension);
               break;
             }
-          case 28: // DrawClosedCurve
+          case (int) Command.ClosedCurve:
             {
               Obmevel.Graphics.PointCollection points = reader.ReadPoints();
               float tension = reader.ReadFloat();
@@ -635,7 +635,7 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawClosedCurve(points, tension, mode);
               break;
             }
-          case 29: // DrawBezier
+          case (int) Command.Bezier:
             {
               float x1 = reader.ReadFloat();
               float y1 = reader.ReadFloat();
@@ -648,34 +648,34 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.DrawBezier(x1, y1, x2, y2, x3, y3, x4, y4);
               break;
             }
-          case 30: // DrawBeziers
+          case (int) Command.Beziers:
             {
               Obmevel.Graphics.PointCollection points = reader.ReadPoints();
               Obmevel.Graphics.PaintMode mode = (Obmevel.Graphics.PaintMode)reader.ReadByte();
               graphics.DrawBeziers(points, mode);
               break;
             }
-          case 31: // StartShape
+          case (int) Command.BeginShape:
             {
               Obmevel.Graphics.PaintMode mode = (Obmevel.Graphics.PaintMode)reader.ReadByte();
               graphics.StartShape(mode);
               break;
             }
-          case 32: // MoveTo
+          case (int) Command.MoveTo:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
               graphics.MoveTo(x, y);
               break;
             }
-          case 33: // LineTo
+          case (int) Command.LineTo:
             {
               float x = reader.ReadFloat();
               float y = reader.ReadFloat();
               graphics.LineTo(x, y);
               break;
             }
-          case 34: // CurveTo
+          case (int) Command.CurveTo:
             {
               float x1 = reader.ReadFloat();
               float y1 = reader.ReadFloat();
@@ -686,17 +686,17 @@ namespace Obmevel.Report.Projection.Canvas
               graphics.CurveTo(x1, y1, x2, y2, x3, y3);
               break;
             }
-          case 35: // ClosePath
+          case (int) Command.Close:
             {
               graphics.ClosePath();
               break;
             }
-          case 36: // EndShape
+          case (int) Command.EndShape:
             {
               graphics.EndShape();
               break;
             }
-          case 37: // DrawImage
+          case (int) Command.DrawImage:
             {
               int i = reader.ReadInt();
               Obmevel.Graphics.Image image = report.Images[i];
