@@ -52,7 +52,7 @@ namespace Jaltetor.TechWriter
 			foreach (string TypeName in mOutputTypes.Keys)
 			{
 				mItemList.Items.Add(TypeName, mOutputTypes[TypeName].Name, TypeName);
-				mImageList.Images.Add(TypeName, (Image)mOutputTypes[TypeName].Icon);
+				mImageList.Images.Add(TypeName, mOutputTypes[TypeName].Icon);
 			}
 
 			if (mItemList.Items.Count > 0) mItemList.Items[0].Selected = true;

@@ -33,7 +33,7 @@ namespace Jaltetor.TechWriter
             foreach (string typeName in mSourceTypes.Keys)
             {
                 mItemList.Items.Add(typeName, mSourceTypes[typeName].Name, typeName);
-                mImageList.Images.Add(typeName, (Image)mSourceTypes[typeName].Icon);
+                mImageList.Images.Add(typeName, mSourceTypes[typeName].Icon);
             }
 
             if (mItemList.Items.Count > 0) mItemList.Items[0].Selected = true;

@@ -1144,7 +1144,7 @@ namespace Jaltetor.TechWriter {
         }
 
         private void mSearchItem_Click(object sender, EventArgs e) {
-            Help.ShowHelp(this, System.Windows.Forms.Application.StartupPath + "\\TechWriterWBE.chm", HelpNavigator.Find, (Object) "");
+            Help.ShowHelp(this, System.Windows.Forms.Application.StartupPath + "\\TechWriterWBE.chm", HelpNavigator.Find, "");
         }
 
         private void mContentsItem_Click(object sender, EventArgs e) {

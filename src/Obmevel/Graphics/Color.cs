@@ -32,7 +32,7 @@ namespace Obmevel.Graphics
         /// <param name="r">Red</param>
         /// <param name="g">Green</param>
         /// <param name="b">Blue</param>
-        public Color(byte r, byte g, byte b) : this((byte)255, r, g, b)
+        public Color(byte r, byte g, byte b) : this(255, r, g, b)
         {
         }
 

@@ -75,7 +75,7 @@ namespace Obmevel.Graphics
                             _fontHash.Add(_font, _ttFont);
                         }
 
-                        _fontSize = (float)_font.Size;
+                        _fontSize = _font.Size;
                         _fontAscent = _fontSize * _ttFont.Ascent;
                         _fontDescent = _fontSize * _ttFont.Descent;
                         _fontHeight = _fontSize * _ttFont.Height;

@@ -55,7 +55,7 @@ namespace Obmevel.PDF
 			if (_cidSystemInfo!=null)
 				d.Add(new Name("CIDSystemInfo"),new Reference(_cidSystemInfo));
 
-			d.Add(new Name("DW"),new Integer((int)1000)); //по умолчанию в тысячах
+			d.Add(new Name("DW"),new Integer(1000)); //по умолчанию в тысячах
 
 //горизонтальный вариант
 			if (_widths.Count>0)

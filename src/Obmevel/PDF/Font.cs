@@ -268,7 +268,7 @@ namespace Obmevel.PDF
 
                     for(int i = 0; i < 256; i++)
                     {
-                        unicodeMap.Add((char)i, (int)i);
+                        unicodeMap.Add((char)i, i);
                     }
 
                     reference.UnicodeMap = unicodeMap;

@@ -160,7 +160,7 @@ namespace Obmevel.Report
                         if (this._report.FontIndexes.ContainsKey(this._font))
                         {
                             this._writer.Write((byte)C.SET_FONT);
-                            this._writer.Write((int)this._report.FontIndexes[this._font]);
+                            this._writer.Write(this._report.FontIndexes[this._font]);
                         }
                         else
                         {
@@ -210,7 +210,7 @@ namespace Obmevel.Report
                         if (this._report.BrushIndexes.ContainsKey(this._brush))
                         {
                             this._writer.Write((byte)C.SET_BRUSH);
-                            this._writer.Write((int)this._report.BrushIndexes[this._brush]);
+                            this._writer.Write(this._report.BrushIndexes[this._brush]);
 
                         }
                         else
@@ -248,7 +248,7 @@ namespace Obmevel.Report
                         if (this._report.PenIndexes.ContainsKey(this._pen))
                         {
                             this._writer.Write((byte)C.SET_PEN);
-                            this._writer.Write((int)this._report.PenIndexes[this._pen]);
+                            this._writer.Write(this._report.PenIndexes[this._pen]);
 
                         }
                         else
@@ -278,7 +278,7 @@ namespace Obmevel.Report
         {
             get
             {
-                return this._matrix.Clone() as Matrix;
+                return this._matrix.Clone();
             }
         }
 
@@ -376,7 +376,7 @@ namespace Obmevel.Report
             state.Brush = this._brush;
             state.Pen = this._pen;
 
-            state.Matrix = this._matrix.Clone() as Matrix;
+            state.Matrix = this._matrix.Clone();
 
             state.CharSpacing = this._charSpacing;
             state.AlternateFill = this._alternateFill;
@@ -926,7 +926,7 @@ namespace Obmevel.Report
             this._writer.Write((byte)C.DRAW_IMAGE);
 
 			if (this._report.ImageIndexes.ContainsKey(image))
-				this._writer.Write((int)this._report.ImageIndexes[image]);
+				this._writer.Write(this._report.ImageIndexes[image]);
 			else
 			{
 				int count = this._report.ImageIndexes.Count;

@@ -132,7 +132,7 @@ namespace Obmevel.Report
 
             if (_width.Type == WidthType.Default && _height.Type != HeightType.Default)
             {
-                width = (float)_value.Width / (float)_value.Height * height;
+                width = _value.Width / (float)_value.Height * height;
             }
             if (width < 0.0F)
             {
@@ -141,7 +141,7 @@ namespace Obmevel.Report
 
             if (_height.Type == HeightType.Default && _width.Type != WidthType.Default)
             {
-                height = (float)_value.Height / (float)_value.Width * width;
+                height = _value.Height / (float)_value.Width * width;
             }
             if (height < 0.0F)
             {

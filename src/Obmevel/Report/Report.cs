@@ -388,7 +388,7 @@ namespace Obmevel.Report
 							{
 								if (_ids.ContainsKey(bookmark.Reference))
 								{
-									Element element = (Element)_ids[bookmark.Reference];
+									Element element = _ids[bookmark.Reference];
 									Obmevel.Report.Projection.Destination dest = element.GetDestination();
 									if (dest != null)
 									{
@@ -460,7 +460,7 @@ namespace Obmevel.Report
 						{
 							if (_ids.ContainsKey(bookmark.Reference))
 							{
-								Element element = (Element)_ids[bookmark.Reference];
+								Element element = _ids[bookmark.Reference];
 								Obmevel.Report.Projection.Destination dest = element.GetDestination();
 								if (dest != null)
 								{
@@ -519,7 +519,7 @@ namespace Obmevel.Report
 				{
 					if (_ids.ContainsKey(bookmark.Reference))
 					{
-						Element element = (Element)_ids[bookmark.Reference];
+						Element element = _ids[bookmark.Reference];
 						Obmevel.Report.Projection.Destination dest = element.GetDestination();
 						if (dest != null)
 						{
@@ -565,7 +565,7 @@ namespace Obmevel.Report
 				{
 					if (_ids.ContainsKey(bookmark.Reference))
 					{
-						Element element = (Element)_ids[bookmark.Reference];
+						Element element = _ids[bookmark.Reference];
 						Obmevel.Report.Projection.Destination dest = element.GetDestination();
 						if (dest != null)
 						{

@@ -219,7 +219,7 @@ namespace Obmevel.TTF
                 int mpHeight = this.EmToMP(_tableHead.YMax, true) - mpYMin;
                 _descriptor.FontBBox = new Rectangle(mpXMin, mpYMin, mpWidth, mpHeight);
 
-                _descriptor.FontItalicAngle = (float)_tablePost.ItalicAngle / 65536f;
+                _descriptor.FontItalicAngle = _tablePost.ItalicAngle / 65536f;
 
                 bool fixedPitch = _tablePost.IsFixedPitch != 0;
 
@@ -724,7 +724,7 @@ namespace Obmevel.TTF
             int search = Defs.EntrySelector[count];
             locaWriter.WriteUShort((ushort)((1 << search) * 16));
             locaWriter.WriteUShort((ushort)search);
-            locaWriter.WriteUShort((ushort)(((int)count - (1 << search)) * 16));
+            locaWriter.WriteUShort((ushort)((count - (1 << search)) * 16));
 
             uint offset=((uint)count*16)+12;
 

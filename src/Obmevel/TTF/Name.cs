@@ -101,7 +101,7 @@ namespace Obmevel.TTF
 				
 				reader.Stream.Position = stringStart + nameRef[j].Offset;
 
-				byte[] bytes = reader.ReadBlock((int)nameRef[j].Length);
+				byte[] bytes = reader.ReadBlock(nameRef[j].Length);
 
 				if (nameRef[j].Platform == 3)
 				{	

@@ -129,7 +129,7 @@ namespace Obmevel.XPS
         {
             MemoryStream stream = new MemoryStream();
 
-            Generate((Stream)stream);
+            Generate(stream);
 
             return stream;
         }
@@ -140,7 +140,7 @@ namespace Obmevel.XPS
 
             try
             {
-                Generate((Stream)stream);
+                Generate(stream);
             }
             finally
             {

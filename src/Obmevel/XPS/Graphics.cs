@@ -242,7 +242,7 @@ namespace Obmevel.XPS
 			realState.Font = _font;
 			realState.Brush = _brush;
 			realState.Pen = _pen;
-			realState.Matrix = (Matrix)_matrix.Clone();
+			realState.Matrix = _matrix.Clone();
 			realState.CharSpacing = _charSpacing;
 			realState.AlternateFill = _alternateFill;
 

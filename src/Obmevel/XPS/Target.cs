@@ -71,7 +71,7 @@ namespace Obmevel.XPS
 			{
 				Target target=(Target)obj;
 
-				if ((object)_page==(object)target.Page && _x==target.X && _y==target.Y)
+				if (_page==target.Page && _x==target.X && _y==target.Y)
 					return true;
 			}
 

@@ -53,7 +53,7 @@ namespace Jaltetor.TechWriter.Common
 
 				foreach (char c in line.Trim().ToCharArray()) // Trim leading and trailing white space
 				{
-					if ((int)c > 0x8)
+					if (c > 0x8)
 					{
 						result.Append(c);
 					}

@@ -191,7 +191,7 @@ namespace Jaltetor.TechWriter.Common
 
         public IDescribable ApplyAnnotations(IDescribable item, string itemType, Dictionary<string, Annotation> annotationMap, string defaultTitle)
         {
-            IDescribable itemWithAnnotations = (IDescribable)item.Clone();
+            IDescribable itemWithAnnotations = item.Clone();
 
             Annotation key = new Annotation(itemType, item.Name, AnnotationType.Description);
             itemWithAnnotations.Description = Annotation.GetXml(annotationMap, key, item.Description);

@@ -640,8 +640,8 @@ namespace Jaltetor.TechWriter.Website
             float nPercentW = 0;
             float nPercentH = 0;
 
-            nPercentW = ((float)width / (float)sourceWidth);
-            nPercentH = ((float)height / (float)sourceHeight);
+            nPercentW = (width / (float)sourceWidth);
+            nPercentH = (height / (float)sourceHeight);
 
             // use the smaller scale so the thumbnail fits in both dimensions
             if (nPercentH < nPercentW)
@@ -653,7 +653,7 @@ namespace Jaltetor.TechWriter.Website
             int destHeight = (int)(sourceHeight * nPercent);
 
             Bitmap thumbnail = new Bitmap(destWidth, destHeight);
-            Graphics g = Graphics.FromImage((Image)thumbnail);
+            Graphics g = Graphics.FromImage(thumbnail);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
             g.Dispose();

@@ -44,7 +44,7 @@ namespace Jaltetor.TechWriter.Website
 			Heading = "Setup Website source";
 			Summary = "Select the URLs and page options for the website.";
 			// The direct cast throws InvalidCastException when the source is not a WebsiteSource.
-			Bind((WebsiteSource)source);
+			Bind(source);
 		}
 
 		public void Bind(ISettings project, Source source)

@@ -152,7 +152,7 @@ namespace Obmevel.Report.Grid
 
 			// Obtain 1 - cell index, 2 - column index, 3 - cell count, 4 - column count
 			int cellIndex = 0, cellCount = _cells.Count;
-			ColumnCollection columns = ((Grid)_grid).Columns;
+			ColumnCollection columns = _grid.Columns;
 			int columnIndex = 0, columnCount = columns.Count;
 
 			// Process all the columns and cells

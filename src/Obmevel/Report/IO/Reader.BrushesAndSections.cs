@@ -117,7 +117,7 @@ namespace Obmevel.Report.IO
 					{
 						switch (ordinal)
 						{
-							case 2: properties.SetValue(category + "Blend", (object)LoadBlend()); break;
+							case 2: properties.SetValue(category + "Blend", LoadBlend()); break;
 
 							case 3: LoadPoint(category + "Center", "", properties); break;
 							case 4: LoadPoint(category + "Radius", "", properties); break;

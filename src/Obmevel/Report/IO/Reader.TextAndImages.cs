@@ -223,7 +223,7 @@ namespace Obmevel.Report.IO
 						case XmlNodeType.SignificantWhitespace:
 						case XmlNodeType.Text:
 						case XmlNodeType.Whitespace:
-							text.AddContent(_reader.Value, style, (Hyperlink)null);
+							text.AddContent(_reader.Value, style, null);
 							break;
 
 						case XmlNodeType.Element:

@@ -36,7 +36,7 @@ namespace Obmevel.Utils.Deflater
 				int n = 3800;
 				if (n > size)
 				{
-					n = (int)size;
+					n = size;
 				}
 				size -= n;
 				while (--n >= 0)
