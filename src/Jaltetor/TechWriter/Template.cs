@@ -229,110 +229,108 @@ namespace Jaltetor.TechWriter
                         // Elements whose Exclude property reads true are skipped; an element
                         // without that property is always cloned.
                         PropertyInfo p = element.GetType().GetProperty("Exclude");
+                        if (p == null || !(bool)p.GetValue(element, null))
                         {
-                            if (p == null || !(bool)p.GetValue(element, null))
+                            // A deep clone keeps the template's nested bound elements, which
+                            // are then filled for this element.
+                            XmlNode clone = node.CloneNode(true);
+                            // Example: property:Parameters becomes property:Parameters[0],
+                            // then [1], and so on. Excluded elements do not advance
+                            // repeatIndex, so the index counts included elements only, which
+                            // is the numbering Unbind reproduces.
+                            clone.Attributes["a:href"].Value =
+                                string.Format("{0}[{1}]", clone.Attributes["a:href"].Value, repeatIndex);
+
+                            // Selects bound descendants at any depth inside the clone, not
+                            // only direct children.
+                            XmlNodeList cloneNodes = clone.SelectNodes(".//*[@a:role and @a:href]", ns);
+
+
+
+                            foreach (XmlNode cloneNode in cloneNodes)
                             {
-                                // A deep clone keeps the template's nested bound elements, which
-                                // are then filled for this element.
-                                XmlNode clone = node.CloneNode(true);
-                                // Example: property:Parameters becomes property:Parameters[0],
-                                // then [1], and so on. Excluded elements do not advance
-                                // repeatIndex, so the index counts included elements only, which
-                                // is the numbering Unbind reproduces.
-                                clone.Attributes["a:href"].Value =
-                                    string.Format("{0}[{1}]", clone.Attributes["a:href"].Value, repeatIndex);
 
-                                // Selects bound descendants at any depth inside the clone, not
-                                // only direct children.
-                                XmlNodeList cloneNodes = clone.SelectNodes(".//*[@a:role and @a:href]", ns);
-
-
-
-                                foreach (XmlNode cloneNode in cloneNodes)
+                                role = cloneNode.Attributes["a:role"].Value;
+                                href = cloneNode.Attributes["a:href"].Value;
+                                // Inside a clone, edit and display are handled alike.
+                                if (role == "http://jaltetor.com/bind/edit" || role == "http://jaltetor.com/bind/display")
                                 {
-
-                                    role = cloneNode.Attributes["a:role"].Value;
-                                    href = cloneNode.Attributes["a:href"].Value;
-                                    // Inside a clone, edit and display are handled alike.
-                                    if (role == "http://jaltetor.com/bind/edit" || role == "http://jaltetor.com/bind/display")
+                                    if (href.StartsWith("property:"))
                                     {
-                                        if (href.StartsWith("property:"))
+                                        string p1Name = href.Substring(href.IndexOf(':') + 1);
+                                        // A path of . binds the element itself, which suits
+                                        // string collections; an element that is not a string
+                                        // gives null text.
+                                        if (p1Name == ".")
                                         {
-                                            string p1Name = href.Substring(href.IndexOf(':') + 1);
-                                            // A path of . binds the element itself, which suits
-                                            // string collections; an element that is not a string
-                                            // gives null text.
-                                            if (p1Name == ".")
-                                            {
-                                                cloneNode.InnerText = element as string;
-                                            }
-                                            else
-                                            {
-                                                PropertyInfo p1 = element.GetType().GetProperty(p1Name);
+                                            cloneNode.InnerText = element as string;
+                                        }
+                                        else
+                                        {
+                                            PropertyInfo p1 = element.GetType().GetProperty(p1Name);
 
-                                                #region  if (p1.PropertyType == typeof(DocBookFragment))
-                                                if (p1.PropertyType == typeof(DocBookFragment))
+                                            #region  if (p1.PropertyType == typeof(DocBookFragment))
+                                            if (p1.PropertyType == typeof(DocBookFragment))
+                                            {
+                                                IDescribable i1 = element as IDescribable;
+
+                                                DocBookFragment df = (p1.GetValue(element, null) as DocBookFragment);
+
+                                                AnnotationType at = (AnnotationType)Enum.Parse(typeof(AnnotationType), p1Name);
+
+                                                // A Source element uses its own annotation list with
+                                                // the type Sources, so edits land with that source
+                                                // rather than in this template's list.
+                                                if (i1 is Source) 
+                                                
                                                 {
-                                                    IDescribable i1 = element as IDescribable;
 
-                                                    DocBookFragment df = (p1.GetValue(element, null) as DocBookFragment);
-
-                                                    AnnotationType at = (AnnotationType)Enum.Parse(typeof(AnnotationType), p1Name);
-
-                                                    // A Source element uses its own annotation list with
-                                                    // the type Sources, so edits land with that source
-                                                    // rather than in this template's list.
-                                                    if (i1 is Source) 
-                                                    
-                                                    {
-
-                                                        Dictionary<string, Annotation> annotationMap1 = Annotation.ListToDictionary((i1 as Source).Annotations);
-                                                      
-                                                        GetAnnotatedContent(i1, "Sources", annotationMap1, at,
-                                                             df, cloneNode);
-                                                      
-
-                                                    }
-                                                    else if (item.GetType() == typeof(Summary))
-                                                    {
-                                                        // The exact type test on Summary means subclasses
-                                                        // take the parent-keyed branch below; under Summary
-                                                        // the element is annotated on its own, without the
-                                                        // item as parent.
-                                                        GetAnnotatedContent(i1, source.GetTypeOfItem(i1), annotationMap, at,
+                                                    Dictionary<string, Annotation> annotationMap1 = Annotation.ListToDictionary((i1 as Source).Annotations);
+                                                  
+                                                    GetAnnotatedContent(i1, "Sources", annotationMap1, at,
                                                          df, cloneNode);
-                                                    }
-                                                    else
-                                                    {
-                                                        // Keys the element's annotation with the current
-                                                        // item as parent, matching the owner-based case
-                                                        // outside enumerations.
-                                                        GetAnnotatedContent(i1, source.GetTypeOfItem(i1), item, itemType, annotationMap,at,
-                                                            df, cloneNode);
-                                                    }
+                                                  
+
                                                 }
-                                                #endregion
+                                                else if (item.GetType() == typeof(Summary))
+                                                {
+                                                    // The exact type test on Summary means subclasses
+                                                    // take the parent-keyed branch below; under Summary
+                                                    // the element is annotated on its own, without the
+                                                    // item as parent.
+                                                    GetAnnotatedContent(i1, source.GetTypeOfItem(i1), annotationMap, at,
+                                                     df, cloneNode);
+                                                }
                                                 else
                                                 {
-                                                    // Properties that are not fragments become plain
-                                                    // text, with no annotation and no type attribute.
-                                                    cloneNode.InnerText = p1.GetValue(element, null) as string;
+                                                    // Keys the element's annotation with the current
+                                                    // item as parent, matching the owner-based case
+                                                    // outside enumerations.
+                                                    GetAnnotatedContent(i1, source.GetTypeOfItem(i1), item, itemType, annotationMap,at,
+                                                        df, cloneNode);
                                                 }
+                                            }
+                                            #endregion
+                                            else
+                                            {
+                                                // Properties that are not fragments become plain
+                                                // text, with no annotation and no type attribute.
+                                                cloneNode.InnerText = p1.GetValue(element, null) as string;
                                             }
                                         }
                                     }
-
-
                                 }
 
 
-                                repeatIndex++;
-                                // Clones are appended at the end of the template element's parent,
-                                // so they follow any siblings that came after the template
-                                // element.
-                                node.ParentNode.AppendChild(clone);
-
                             }
+
+
+                            repeatIndex++;
+                            // Clones are appended at the end of the template element's parent,
+                            // so they follow any siblings that came after the template
+                            // element.
+                            node.ParentNode.AppendChild(clone);
+
                         }
                     }
                     // The conditional ancestor is looked up before removal, because once the node
