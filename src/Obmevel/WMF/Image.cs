@@ -52,153 +52,152 @@ namespace Obmevel.WMF
       // unfilled.
       using (Bitmap bitmap = new Bitmap(width, height))
       {
-
-      switch (bpp)
-      {
-        case 1:
-          {
-            //описать цветовую схему
-            Color col0 = ToNative(reader.ReadBGRColor());
-            Color col1 = ToNative(reader.ReadBGRColor());
-
-            //подготовить переменные
-            int length = (width + 7) / 8;
-            // Padding after the packed row: for width 10, length is 2 bytes and follow is 4 - 2 =
-            // 2.
-            int follow = (length + 3) / 4 * 4 - length;
-            byte mask0 = 0x80;
-
-            // The last line is filled first, so the first stored row becomes the bottom of the
-            // image.
-            for (int j = height - 1; j >= 0; j--)
+        switch (bpp)
+        {
+          case 1:
             {
-              for (int i = 0; i < width;)
+              //описать цветовую схему
+              Color col0 = ToNative(reader.ReadBGRColor());
+              Color col1 = ToNative(reader.ReadBGRColor());
+
+              //подготовить переменные
+              int length = (width + 7) / 8;
+              // Padding after the packed row: for width 10, length is 2 bytes and follow is 4 - 2 =
+              // 2.
+              int follow = (length + 3) / 4 * 4 - length;
+              byte mask0 = 0x80;
+
+              // The last line is filled first, so the first stored row becomes the bottom of the
+              // image.
+              for (int j = height - 1; j >= 0; j--)
               {
-                int k = 0;
-                byte c = (byte)reader.ReadByte();
-                for (; k < 8 && i < width; k++, i++)
+                for (int i = 0; i < width;)
                 {
-                  // The top bit is the leftmost pixel. A set bit picks the second palette color,
-                  // and the shift brings the next bit to the top.
-                  if ((c & mask0) == mask0)
-                    bitmap.SetPixel(i, j, col1);
-                  else
-                    bitmap.SetPixel(i, j, col0);
-                  c <<= 1;
+                  int k = 0;
+                  byte c = (byte)reader.ReadByte();
+                  for (; k < 8 && i < width; k++, i++)
+                  {
+                    // The top bit is the leftmost pixel. A set bit picks the second palette color,
+                    // and the shift brings the next bit to the top.
+                    if ((c & mask0) == mask0)
+                      bitmap.SetPixel(i, j, col1);
+                    else
+                      bitmap.SetPixel(i, j, col0);
+                    c <<= 1;
+                  }
                 }
+                reader.Stream.Position += follow;
               }
-              reader.Stream.Position += follow;
             }
-          }
-          break;
-        case 4:
-          {
-            int length = (width + 1) / 2;
-            int follow = (length + 3) / 4 * 4 - length;
-
-            //описание цветов
-            int size = header.ClrUsed;
-            // A colors-used count of zero means a full 16-entry palette. The size check assumes
-            // three bytes per entry.
-            if (size == 0) size = 16;
-            if (size < 0 || (long)size * 3 > Remaining(reader))
-              throw new InvalidDataException();
-            Color[] args = new Color[size];
-            for (int k = 0; k < size; k++)
-              args[k] = ToNative(reader.ReadBGRColor());
-
-            //чтение битов
-            for (int j = height - 1; j >= 0; j--)
+            break;
+          case 4:
             {
-              for (int i = 0; i < width; )
+              int length = (width + 1) / 2;
+              int follow = (length + 3) / 4 * 4 - length;
+
+              //описание цветов
+              int size = header.ClrUsed;
+              // A colors-used count of zero means a full 16-entry palette. The size check assumes
+              // three bytes per entry.
+              if (size == 0) size = 16;
+              if (size < 0 || (long)size * 3 > Remaining(reader))
+                throw new InvalidDataException();
+              Color[] args = new Color[size];
+              for (int k = 0; k < size; k++)
+                args[k] = ToNative(reader.ReadBGRColor());
+
+              //чтение битов
+              for (int j = height - 1; j >= 0; j--)
               {
-                int r = reader.ReadByte();
+                for (int i = 0; i < width; )
+                {
+                  int r = reader.ReadByte();
 
-                // старший полубайт
-                int l = (byte)(r >> 4);
-                if (l < 0)
-                  l = 0;
-                // An index past the palette is clamped to its last entry instead of going out of
-                // range.
-                if (l > size - 1)
-                  l = size - 1;
-                bitmap.SetPixel(i, j, args[l]);
+                  // старший полубайт
+                  int l = (byte)(r >> 4);
+                  if (l < 0)
+                    l = 0;
+                  // An index past the palette is clamped to its last entry instead of going out of
+                  // range.
+                  if (l > size - 1)
+                    l = size - 1;
+                  bitmap.SetPixel(i, j, args[l]);
 
-                i++;
+                  i++;
 
-                // With an odd width, the low nibble of the row's last byte is not used.
-                if (i >= width)
-                  break;
+                  // With an odd width, the low nibble of the row's last byte is not used.
+                  if (i >= width)
+                    break;
 
-                // младший полубайт
-                l = (byte)(r & 0x0F);
-                if (l < 0)
-                  l = 0;
-                if (l > size - 1)
-                  l = size - 1;
-                bitmap.SetPixel(i, j, args[l]);
+                  // младший полубайт
+                  l = (byte)(r & 0x0F);
+                  if (l < 0)
+                    l = 0;
+                  if (l > size - 1)
+                    l = size - 1;
+                  bitmap.SetPixel(i, j, args[l]);
 
-                i++;
+                  i++;
+                }
+                reader.Stream.Position += follow;
               }
-              reader.Stream.Position += follow;
             }
-          }
-          break;
-        case 8:
-          {
-            int length = width;
-            int follow = (length + 3) / 4 * 4 - length;
-
-            //описание цветов
-            int size = header.ClrUsed;
-            // A colors-used count of zero means the full 256 entries.
-            if (size == 0) size = 256;
-            if (size < 0 || (long)size * 3 > Remaining(reader))
-              throw new InvalidDataException();
-            Color[] args = new Color[size];
-            for (int k = 0; k < size; k++)
-              args[k] = ToNative(reader.ReadBGRColor());
-
-            //чтение битов
-            for (int j = height - 1; j >= 0; j--)
+            break;
+          case 8:
             {
-              for (int i = 0; i < width; i++)
-              {
-                int k = reader.ReadByte();
-                if (k < 0)
-                  k = 0;
-                if (k > size - 1)
-                  k = size - 1;
-                bitmap.SetPixel(i, j, args[k]);
-              }
-              reader.Stream.Position += follow;
-            }
-          }
-          break;
-        case 24:
-          {
-            int length = width * 3;
-            int follow = (length + 3) / 4 * 4 - length;
-            for (int j = height - 1; j >= 0; j--)
-            {
-              for (int i = 0; i < width; i++)
-              {
-                // Samples are stored blue, green, red, and the resulting color is opaque.
-                byte b = (byte)reader.ReadByte();
-                byte g = (byte)reader.ReadByte();
-                byte r = (byte)reader.ReadByte();
-                bitmap.SetPixel(i, j, Color.FromArgb(r, g, b));
-              }
-              reader.Stream.Position += follow;
-            }
-          }
-          break;
-      }
+              int length = width;
+              int follow = (length + 3) / 4 * 4 - length;
 
-      // The decoded pixels are passed on as PNG-encoded bytes.
-      MemoryStream stream = new MemoryStream();
-      bitmap.Save(stream, ImageFormat.Png);
-      _image = new Graphics.Image(stream);
+              //описание цветов
+              int size = header.ClrUsed;
+              // A colors-used count of zero means the full 256 entries.
+              if (size == 0) size = 256;
+              if (size < 0 || (long)size * 3 > Remaining(reader))
+                throw new InvalidDataException();
+              Color[] args = new Color[size];
+              for (int k = 0; k < size; k++)
+                args[k] = ToNative(reader.ReadBGRColor());
+
+              //чтение битов
+              for (int j = height - 1; j >= 0; j--)
+              {
+                for (int i = 0; i < width; i++)
+                {
+                  int k = reader.ReadByte();
+                  if (k < 0)
+                    k = 0;
+                  if (k > size - 1)
+                    k = size - 1;
+                  bitmap.SetPixel(i, j, args[k]);
+                }
+                reader.Stream.Position += follow;
+              }
+            }
+            break;
+          case 24:
+            {
+              int length = width * 3;
+              int follow = (length + 3) / 4 * 4 - length;
+              for (int j = height - 1; j >= 0; j--)
+              {
+                for (int i = 0; i < width; i++)
+                {
+                  // Samples are stored blue, green, red, and the resulting color is opaque.
+                  byte b = (byte)reader.ReadByte();
+                  byte g = (byte)reader.ReadByte();
+                  byte r = (byte)reader.ReadByte();
+                  bitmap.SetPixel(i, j, Color.FromArgb(r, g, b));
+                }
+                reader.Stream.Position += follow;
+              }
+            }
+            break;
+        }
+
+        // The decoded pixels are passed on as PNG-encoded bytes.
+        MemoryStream stream = new MemoryStream();
+        bitmap.Save(stream, ImageFormat.Png);
+        _image = new Graphics.Image(stream);
       }
     }
 
