@@ -652,7 +652,6 @@ namespace Obmevel.PDF
                 if (_brushColor == null && _brushPattern == null)
                 {
                     _textState.Reset();
-                    _textState.Flushing = false;
                     return;
                 }
 
