@@ -55,6 +55,19 @@ namespace TechWriter.Tests
             Assert.Empty(mismatched);
         }
 
+        // The full listing's rows of project-level annotations have no source: Remove takes them from the project.
+        [Fact]
+        public void RemovingAProjectLevelAnnotationRowTakesItFromTheProject()
+        {
+            WebsiteProject project = new WebsiteProject();
+            project.Annotations.Add(new Annotation("Sources", "", AnnotationType.Description));
+            AnnotationGrid grid = new AnnotationGrid();
+            grid.Bind(project);
+            ((AnnotationGridItem)Get<DataGridView>(grid, "mGrid").Rows[0].DataBoundItem).Remove();
+            Assert.Empty(project.Annotations);
+            grid.Dispose();
+        }
+
         [Fact]
         public void InsertImageDialogReturnsKeyOfImageChosenUnderItsGroup()
         {

@@ -183,8 +183,11 @@ namespace Jaltetor.TechWriter
         /// </summary>
         public void Remove()
         {
-            // Remove the annotation from its source.
-            mSource.Annotations.Remove(mAnnotation);
+            // Remove the annotation from its source, or from the project when it is project level.
+            if (mSource == null)
+                mProject.Annotations.Remove(mAnnotation);
+            else
+                mSource.Annotations.Remove(mAnnotation);
 
             // Only items built from the not-found lists have a tracking list to update.
             if (mTrackingList != null)
