@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Jaltetor.TechWriter;
@@ -164,6 +165,23 @@ namespace TechWriter.Tests
                 Get<TabControl>(form, "mMainTabs").SelectedTab = Get<TabPage>(form, "mAnnotatePage");
                 form.UpdateUI();
                 Assert.True(Get<ToolStripMenuItem>(form, "mInsertMenu").Available);
+            }
+        }
+
+        // File > Close Project on a changed, untitled project: Yes to saving, then Cancel in the save dialog.
+        [Fact]
+        public void ClosingAChangedProjectWhoseSaveIsCancelledKeepsItOpen()
+        {
+            using (MainForm form = new MainForm())
+            {
+                Get<Form>(form, "mSplash").Close();
+                Get<ToolStripMenuItem>(form, "mNewProjectItem").PerformClick();
+                ISettings project = Get<ISettings>(form, "mProject");
+                project.IsDirty = true;
+                List<string> shown = Answer(() => Get<ToolStripMenuItem>(form, "mCloseProjectItem").PerformClick(),
+                    f => f.DialogResult = DialogResult.Yes, f => f.DialogResult = DialogResult.Cancel);
+                Assert.Contains("Do you want to save the changes to (Untitled)?", shown[0]);
+                Assert.Same(project, Get<ISettings>(form, "mProject"));
             }
         }
 

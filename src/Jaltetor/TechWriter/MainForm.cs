@@ -740,6 +740,10 @@ namespace Jaltetor.TechWriter {
                     }
                     if (result == DialogResult.Yes) {
                         this.SaveProject();
+                        // A cancelled or failed save leaves the project dirty: keep it open.
+                        if (mProject.IsDirty) {
+                            return false;
+                        }
                     }
                 }
 
@@ -1310,6 +1314,9 @@ namespace Jaltetor.TechWriter {
                             }
                             if (updateResult == DialogResult.Yes) {
                                 this.SaveProject();
+                                if (mProject.IsDirty) {
+                                    return;
+                                }
                             }
                         }
 
