@@ -405,6 +405,7 @@ namespace Jaltetor.TechWriter.Website
                 {
                     mBrowser.Focus();
                     xml = LoadHtml();
+                    if (xml == null) return;
                     page.ContentLength = mBrowser.DocumentText.Length;
                 }
                 catch (FileNotFoundException)
@@ -1501,7 +1502,9 @@ namespace Jaltetor.TechWriter.Website
                 Application.DoEvents();
                 if (mRedirectInprogress) break;
             }
-            while (mRedirectInprogress)
+            // a navigation whose document never completes (a download, a stalled page) is waited
+            // for no longer than the first load attempt
+            for (int w = 0; mRedirectInprogress && w < 500; ++w)
             {
                 Thread.Sleep(20);
                 Application.DoEvents();
