@@ -67,9 +67,9 @@ namespace Jaltetor.TechWriter
         /// Binds without storing the result and writes only the children of the root element, so
         /// the template's wrapper element never reaches the writer.
         /// </summary>
-        public void WriteInnerXml(IDescribable item, string itemType, XmlWriter writer)
+        public void WriteInnerXml(IDescribable item, string itemType, Source source, XmlWriter writer)
         {
-            XmlDocument xmlDoc = DoBind(item, itemType, null);
+            XmlDocument xmlDoc = DoBind(item, itemType, source);
             foreach (XmlNode node in xmlDoc.DocumentElement.ChildNodes)
             {
                 node.WriteTo(writer);
