@@ -125,6 +125,7 @@ namespace TechWriter.Tests
             string dir = mBuild.Default;
             XmlNodeList topics = DocBook(dir, "//*[@role='topic']");
             Assert.Equal(topics.Count + 2, Directory.GetFiles(dir, "*.html").Length);
+            Assert.Equal(1, DocBook(dir, "//*[@role='topic']/*[local-name()='title' and .='Test Images']").Count);
             foreach (XmlElement topic in topics)
             {
                 Assert.True(File.Exists(Path.Combine(dir, topic.GetAttribute("xml:id") + ".html")), topic.GetAttribute("xml:id"));
