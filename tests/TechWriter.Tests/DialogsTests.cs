@@ -55,7 +55,7 @@ namespace TechWriter.Tests
             Assert.Empty(mismatched);
         }
 
-        // The full listing's rows of project-level annotations have no source: Remove takes them from the project.
+        // The full listing's rows of project-level annotations have no source: nothing to reassign to, Remove takes them from the project.
         [Fact]
         public void RemovingAProjectLevelAnnotationRowTakesItFromTheProject()
         {
@@ -63,7 +63,10 @@ namespace TechWriter.Tests
             project.Annotations.Add(new Annotation("Sources", "", AnnotationType.Description));
             AnnotationGrid grid = new AnnotationGrid();
             grid.Bind(project);
-            ((AnnotationGridItem)Get<DataGridView>(grid, "mGrid").Rows[0].DataBoundItem).Remove();
+            AnnotationGridItem item = (AnnotationGridItem)Get<DataGridView>(grid, "mGrid").Rows[0].DataBoundItem;
+            // A double-click on the row offers no items to reassign it to.
+            Assert.Empty(item.GetDescribableItems());
+            item.Remove();
             Assert.Empty(project.Annotations);
             grid.Dispose();
         }

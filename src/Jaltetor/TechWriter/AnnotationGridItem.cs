@@ -310,6 +310,10 @@ namespace Jaltetor.TechWriter
             // Create a list that will be returned at the end of the function.
             List<DescribablePair> correctItems = new List<DescribablePair>();
 
+            // A project level annotation has no source to offer items from.
+            if (mSource == null)
+                return correctItems;
+
             //
             // Check for a non-parented element.
             //
